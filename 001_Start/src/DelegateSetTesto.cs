@@ -1,0 +1,4 @@
+namespace Start
+{
+    public delegate void DelegateSetTesto(string testo);
+}

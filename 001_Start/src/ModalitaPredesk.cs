@@ -1,0 +1,7 @@
+namespace Start
+{
+    public enum ModalitaPredesk
+    {
+        Horeca, PAN
+    }
+}

@@ -1,0 +1,10 @@
+namespace Start
+{
+    public enum TipoLogin
+    {
+        UtentePassword,
+        DatiBiometrici,
+        CodiceTessera,
+        Token
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+
+namespace evvovex {
+	/// <summary>
+	/// Thrown in normal, but very uncommon occurrence.
+	/// In case of logging this exception will be handled as an Info
+	///</summary>
+	public class CondizioneLimite : ErroreUtente {
+		/// <summary>
+		/// Il formato della stringa idMessaggio è il seguente: TestoMiocampo_ERR001
+		/// TestoMiocampo ^ erronemiocampo: le stringhe sono mutuamente esclusive e contengono il testo personalizzato dell'errore
+		/// _ErrNNN il testo errore standard deve essere in namespace.xml nella sottocartella "messaggi" dell'installazione,
+		/// esso contiene la descrizione del messaggio d'errore espresso con "%1", in fase d'errore in fuirem di visualizzazione il ErroreManager
+		/// sostituisce tutte le "%1" con le stringhe del dato messaggio
+		/// </summary>
+		/// <param name="idMessaggio">identificativo della risorsa</param>
+		public CondizioneLimite(string idMessaggio) : base(idMessaggio) {
+		}
+
+		/// <summary>
+		/// Il formato del parametro "idMessaggio" è il seguente: TestoMiocampo_ERR001
+		/// TestoMiocampo ^ erronemiocampo: le stringhe sono mutuamente esclusive e contengono il testo personalizzato dell'errore.
+		/// _ErrNNN il testo errore standard deve essere in namespace.xml nella sottocartella "messaggi" dell'installazione,
+		/// esso contiene la descrizione del messaggio d'errore espresso con "%1", in fase d'errore in fuirem di visualizzazione il ErroreManager
+		/// sostituisce tutte le "%1" con le stringhe del dato messaggio
+		/// </summary>
+		/// <param name="idMessaggio">identificativo della risorsa</param>
+		/// <param name="innerException">eccezione sottostante che è la causa dell'errore</param>
+		public CondizioneLimite(string idMessaggio, Exception innerException) : base(idMessaggio, innerException) {
+		}
+	}
+}

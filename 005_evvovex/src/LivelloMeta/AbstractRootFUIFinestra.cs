@@ -1,0 +1,6 @@
+namespace evvovex.LivelloMeta {
+    public enum AbstractRootFUIFinestra {
+        [EnumNome("Finestra")]
+        Finestra,
+    }
+}

@@ -1,0 +1,12 @@
+namespace evvovex.LivelloMeta {
+    public enum AttributoDiSistema {
+        OID,
+        TimeStamp,
+        Selettore,
+        UtenteCreazione,
+        UtenteUltimaModifica,
+        DataCreazione,
+        DataUltimaModifica,
+        StatoEntita
+    }
+}

@@ -1,0 +1,8 @@
+namespace evvovex.LivelloMeta {
+    public enum EntitaBaseBOData {
+        [EnumNome("OggettoEntita")]
+        OggettoEntita,
+        [EnumNome("OggettoEntitaLettura")]
+        OggettoEntitaLettura,
+    }
+}

@@ -1,0 +1,8 @@
+namespace evvovex.LivelloMeta {
+    public enum EntitaBaseFUIScheda {
+        [EnumNome("SchedaSemplice")]
+        SchedaSemplice,
+        [EnumNome("SchedaEntita")]
+        SchedaEntita,
+    }
+}

@@ -1,0 +1,6 @@
+namespace evvovex.LivelloMeta
+{
+    public class MetaVincolo
+    {
+    }
+}

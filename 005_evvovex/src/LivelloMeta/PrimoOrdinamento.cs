@@ -1,0 +1,6 @@
+namespace evvovex.LivelloMeta {
+    public enum PrimoOrdinamento {
+        maggiore,
+        maggioreUguale
+    }
+}

@@ -1,0 +1,9 @@
+namespace evvovex {
+    using System;
+
+    [Flags]
+    public enum TipologiaRisorsa {
+        Meta,
+        Svincolata
+    }
+}

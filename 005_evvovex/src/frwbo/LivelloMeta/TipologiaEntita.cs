@@ -1,0 +1,12 @@
+namespace frwbo.LivelloMeta{
+    using evvovex;
+
+    public enum TipologiaEntita{
+        [EnumNome("Normale")]
+        Normale,
+        [EnumNome("Associativa")]
+        Associativa,
+        [EnumNome("Detail")]
+        Detail,
+    }
+}
