@@ -3,6 +3,7 @@ namespace evvovex.LivelloMeta
 {
 public enum TipoGriglia
 {
+	Nessuna=-1,
 	[EnumNome("Semplice")]
 	[EnumNomeAlternativo("EntitaBase", "GrigliaSemplice")]	
 	Semplice=0,
@@ -15,6 +16,7 @@ public enum TipoGriglia
 }
 public enum TipoScheda
 {
+	Nessuna=-1,
 	[EnumNome("Semplice")]
 	[EnumNomeAlternativo("EntitaBase", "SchedaSemplice")]	
 	Semplice=0,

@@ -1,6 +1,7 @@
 namespace evvovex.LivelloMeta {
     public enum InizialeNomeFisico {
         maiuscola,
-        minuscola
+        minuscola,
+        Default = maiuscola
     }
 }

@@ -1,6 +1,4 @@
 using System;
-using evvovex.Bo;
-using evvovex.BoEccezioni;
 using frwfui;
 
 namespace evvovex.LivelloMeta

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
-using Microarea.Library.TBString;
-using evvovex.LivelloMeta.FUI.CostantiDesigner;
 
 namespace evvovex.LivelloMeta
 {
