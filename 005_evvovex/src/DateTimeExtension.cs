@@ -10,14 +10,14 @@ namespace evvovex
         {
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             sb.Append(dateTime.Year);
-            sb.Append(dateTime.Month);
-            sb.Append(dateTime.Day);
+            sb.Append(dateTime.Month.ToString("00"));
+            sb.Append(dateTime.Day.ToString("00"));
 
             sb.Append('T');
 
-            sb.Append(dateTime.Hour);
-            sb.Append(dateTime.Minute);
-            sb.Append(dateTime.Second);
+            sb.Append(dateTime.Hour.ToString("00"));
+            sb.Append(dateTime.Minute.ToString("00"));
+            sb.Append(dateTime.Second.ToString("00"));
 
             return sb.ToString();
         }

@@ -36,7 +36,7 @@ namespace evvovex
                     return coppie[i].Nome;
                 }
             }
-            if (tipoEnumerazione.GetCustomAttributes(typeof(FlagsAttribute), false) == null) {
+            if (tipoEnumerazione.GetCustomAttributes(typeof(FlagsAttribute), false).Length == 0) {
                 return null;
             }
             string nome = string.Empty;
@@ -83,7 +83,7 @@ namespace evvovex
                     return new int?(coppie[i].Valore);
                 }
             }
-            if (tipoEnumerazione.GetCustomAttributes(typeof(FlagsAttribute), false) == null) {
+            if (tipoEnumerazione.GetCustomAttributes(typeof(FlagsAttribute), false).Length == 0) {
                 return null;
             }
             string[] strArray = nome.Split(new char[] { '|' });

@@ -67,6 +67,14 @@ namespace evvovex {
         PLANCINESE,
         RETAILSLOVENO,
         BEAUTYSLOVENO,
-        PLANSLOVENO
+        PLANSLOVENO,
+        EN_LOGISOFT,
+        RETAILEN_LOGISOFT,
+        BEAUTYEN_LOGISOFT,
+        PLANEN_LOGISOFT,
+        SinaiticoC2468KO,
+        Kyrgyz201060KG,
+        Hindi10861IN,
+        Punjabi10341IN
     }
 }

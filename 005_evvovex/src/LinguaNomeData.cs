@@ -62,7 +62,7 @@ namespace evvovex {
             Lingua[] lingue = new Lingua[linguaNomeData.Length];
 
             for (int cnt = 0; cnt < linguaNomeData.Length; cnt++) {
-                lingue[cnt] = (Lingua)(cnt + 1);
+                lingue[cnt] = LinguaNome.ToLingua(linguaNomeData[cnt]).Value;
             }
 
             return lingue;

@@ -77,7 +77,15 @@ namespace evvovex {
 			 "plnchi",
 			 "rtlslv",
 			 "btyslv",
-			 "plnslv"
+			 "plnslv",
+			 "englgs",
+			 "rtlenglgs",
+			 "btyenglgs",
+			 "plnenglgs",
+			 "sin-KO",
+			 "kir-KG",
+			 "hin-IN",
+			 "pan-IN"
         };
 
         public static bool Is(string linguaSigla) {

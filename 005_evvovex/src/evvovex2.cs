@@ -20,7 +20,8 @@ namespace evvovex
 	"rtlfra", "btyfra", "plnfra", "rtlspa", "btyspa", "plnspa", "rtldeu", "btydeu", "plndeu", "sq", 
 	"hr", "sl", "sr-Latn", "cs", "zh-Hans", "ko", "ka", "ja", "sa", "fa", "id", "hi", "bn", "sr-Latn-ME", 
 	"bs-Latn", "rtlscc-Latn", "btyscc-Latn", "plnscc-Latn", "rtlscc-Latn-ME", "btyscc-Latn-ME", 
-	"plnscc-Latn-ME", "rtlbos-Latn", "btybos-Latn", "plnbos-Latn", "rtlzh-Hans", "btyzh-Hans", "plnzh-Hans"};
+	"plnscc-Latn-ME", "rtlbos-Latn", "btybos-Latn", "plnbos-Latn", "rtlzh-Hans", "btyzh-Hans", "plnzh-Hans",
+	"rtlsl", "btysl", "plnsl", "enlgs", "rtlenlgs", "btyenlgs", "plnenlgs", "si-KO", "ky-KG", "hi-IN", "pa-IN"};
 
 			/// <summary>
 			/// La stringa passata come parametro verifica se corrisponde ad una delle siglie a due caratteri
@@ -189,7 +190,10 @@ namespace evvovex
 	"Italian", "Norwegian", "Dutch", "Polish", "Portuguese", "Romanian", "Russian", "Spanish", "Swedish", "German", "Turkish",
 	"Hungarian", "RetailIta", "BeautyIta", "PlanIta", "RetailEng", "BeautyEng", "PlanEng", "RetailFra", "BeautyFra", "PlanFra",
 	"RetailSpa", "BeautySpa", "PlanSpa", "RetailDeu", "BeautyDeu", "PlanDeu", "Albanian", "Croatian", "Slovenian", "Serbian", "Czech", "Chinese",
-	"Korean", "Georgian", "Japanese", "Sanskrit", "Persian", "Indonesian", "Hindi", "Bengali", "Montenegrin", "Bosnian"};
+	"Korean", "Georgian", "Japanese", "Sanskrit", "Persian", "Indonesian", "Hindi", "Bengali", "Montenegrin", "Bosnian",
+	"RetailScc-Latn", "BeautyScc-Latn", "PlanScc-Latn", "RetailScc-Latn-ME", "BeautyScc-Latn-ME", "PlanScc-Latn-ME", "RetailBos-Latn",
+	"BeautyBos-Latn", "PlanBos-Latn", "RetailChi", "BeautyChi", "PlanChi", "RetailSlv", "BeautySlv", "PlanSlv", "EnglishLogisoft", "RetailEnglgs",
+	"BeautyEnglgs", "PlanEnglgs", "Sinaitic", "Kyrgyz", "Hindi (India)", "Punjabi"};
 
 			/// <summary>
 			/// La stringa passata come parametro verifica se corrisponde a uno dei nomi inglesi
@@ -318,7 +322,7 @@ namespace evvovex
 			/// </summary>
 			public static VersioneDB ToEnum( string nome )
 			{
-				if ( string.IsNullOrEmpty( "nome" ) )
+				if ( string.IsNullOrEmpty( nome ) )
 					throw new ArgumentNullException( "nome" );
 
 				int? retVal = EnumOperazioni.ToEnum( nome, mCoppie );
@@ -332,7 +336,7 @@ namespace evvovex
 			/// </summary>
 			public static bool Is( string nome, VersioneDB? enumeration )
 			{
-				if ( string.IsNullOrEmpty( "nome" ) )
+				if ( string.IsNullOrEmpty( nome ) )
 					throw new ArgumentNullException( "nome" );
 
 				if ( enumeration == null ) return false;
@@ -345,7 +349,7 @@ namespace evvovex
 			/// </summary>
 			public static bool Is( string nome )
 			{
-				if ( string.IsNullOrEmpty( "nome" ) )
+				if ( string.IsNullOrEmpty( nome ) )
 					throw new ArgumentNullException( "nome" );
 				return EnumOperazioni.Is( nome, mCoppie );
 			}
@@ -469,7 +473,7 @@ namespace evvovex
 
             static public KeywordRiservate? ToEnum(string value, StringComparison stringComparison)
 			{
-				for ( int c = 1;
+				for ( int c = 0;
 					c < keywordsRiservate.Length;
 					c++ )
 					if ( string.Compare( value, keywordsRiservate[c], stringComparison
@@ -792,6 +796,7 @@ namespace evvovex
 							{
 								operazioneDaEseguire = OperazioniParserCSV.CercaCOMMA;
 								inizioValore = c;
+								if ( c == finale ) retVal.ListaValori.Add( lineaInFormatoCSV.Substring( c, 1 ) );
 							}
 							break;
 					}

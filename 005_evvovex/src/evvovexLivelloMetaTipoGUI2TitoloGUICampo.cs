@@ -197,7 +197,7 @@ namespace evvovex {
 				}
 				var resultList = new Stack<TipoGUI2>(54);
 				foreach (TipoGUI2 valoreEnumerazione in ValoriConvertibili) {
-					if ((tipoGUI2 | valoreEnumerazione) != 0) {
+					if ((tipoGUI2 & valoreEnumerazione) != 0) {
 						resultList.Push(valoreEnumerazione);
 					}
 				}

@@ -49,7 +49,7 @@ namespace evvovex {
 				}
 				var resultList = new Stack<TipoMetadati>(4);
 				foreach (TipoMetadati valoreEnumerazione in ValoriConvertibili) {
-					if ((tipoMetadati | valoreEnumerazione) != 0) {
+					if ((tipoMetadati & valoreEnumerazione) != 0) {
 						resultList.Push(valoreEnumerazione);
 					}
 				}

@@ -70,7 +70,7 @@ namespace evvovex {
 			if (ret != null) return ret;
 			Stack<OperatoriOrdinamento> stackOperatoriOrdinamento = new Stack<OperatoriOrdinamento>(5);
 			foreach (var convert in ValoriConvertibili) {
-				if ((operatoriOrdinamento | convert) != 0) stackOperatoriOrdinamento.Push(convert);
+				if ((operatoriOrdinamento & convert) != 0) stackOperatoriOrdinamento.Push(convert);
 			}
 			if (stackOperatoriOrdinamento.Count == 0) throw new InvalidCastException("Tipo " + operatoriOrdinamento.ToString() + " non riconosciuto.");
 			Int32 taglia = stackOperatoriOrdinamento.Count;

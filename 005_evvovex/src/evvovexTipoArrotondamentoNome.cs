@@ -55,7 +55,7 @@ namespace evvovex {
 			if (ret != null) return ret;
 			Stack<TipoArrotondamento> stackTipoArrotondamento = new Stack<TipoArrotondamento>(3);
 			foreach (var convert in ValoriConvertibili) {
-				if ((tipoArrotondamento | convert) != 0) stackTipoArrotondamento.Push(convert);
+				if ((tipoArrotondamento & convert) != 0) stackTipoArrotondamento.Push(convert);
 			}
 			if (stackTipoArrotondamento.Count == 0) throw new InvalidCastException("Tipo " + tipoArrotondamento.ToString() + " non riconosciuto.");
 			Int32 taglia = stackTipoArrotondamento.Count;

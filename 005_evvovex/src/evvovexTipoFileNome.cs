@@ -94,7 +94,7 @@ namespace evvovex {
 			if (ret != null) return ret;
 			Stack<TipoFile> stackTipoFile = new Stack<TipoFile>(8);
 			foreach (var convert in ValoriConvertibili) {
-				if ((tipoFile | convert) != 0) stackTipoFile.Push(convert);
+				if ((tipoFile & convert) != 0) stackTipoFile.Push(convert);
 			}
 			if (stackTipoFile.Count == 0) throw new InvalidCastException("Tipo " + tipoFile.ToString() + " non riconosciuto.");
 			Int32 taglia = stackTipoFile.Count;

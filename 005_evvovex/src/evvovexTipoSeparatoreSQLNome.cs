@@ -59,7 +59,7 @@ namespace evvovex
             if (result != null) return result;
             var typesStack = new Stack<TipoSeparatoreSQL>(4);
             foreach (var t in ValoriConvertibili)
-                if ((tipoSeparatoreSQL | t) != 0)
+                if ((tipoSeparatoreSQL & t) != 0)
                     typesStack.Push(t);
             if (typesStack.Count == 0)
                 throw new InvalidCastException("Tipo " + tipoSeparatoreSQL.ToString() + " non riconosciuto.");

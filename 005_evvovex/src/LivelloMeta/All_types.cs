@@ -55,7 +55,7 @@ namespace evvovex.LivelloMeta
             Stack<AbstractRootBO> andStack = new Stack<AbstractRootBO>(3);
             foreach (AbstractRootBO item in ValoriConvertibili)
             {
-                if ((abstractRootBO | item) != 0)
+                if ((abstractRootBO & item) != 0)
                 {
                     andStack.Push(item);
                 }
@@ -439,7 +439,7 @@ namespace evvovex.LivelloMeta
             Stack<EntitaBaseBO> andStack = new Stack<EntitaBaseBO>(3);
             foreach (EntitaBaseBO item in ValoriConvertibili)
             {
-                if ((entitaBaseBO | item) != 0)
+                if ((entitaBaseBO & item) != 0)
                 {
                     andStack.Push(item);
                 }
@@ -820,7 +820,7 @@ namespace evvovex.LivelloMeta
             Stack<TipoAttributoNullable> andStack = new Stack<TipoAttributoNullable>(2);
             foreach (TipoAttributoNullable item in ValoriConvertibili)
             {
-                if ((tipoAttributoNullable | item) != 0)
+                if ((tipoAttributoNullable & item) != 0)
                 {
                     andStack.Push(item);
                 }
@@ -1191,7 +1191,7 @@ namespace evvovex.LivelloMeta
             Stack<AbstractRootBOData> andStack = new Stack<AbstractRootBOData>(2);
             foreach (AbstractRootBOData item in ValoriConvertibili)
             {
-                if ((abstractRootBOData | item) != 0)
+                if ((abstractRootBOData & item) != 0)
                 {
                     andStack.Push(item);
                 }

@@ -853,7 +853,7 @@ namespace evvovex.LivelloMeta {
             MetaBOAttributo attributoMeta = new MetaBOAttributo();
 
             attributoMeta.nomeAttributo = nomeAttributo;
-            attributoMeta.tipologiaAttributo = TipologiaAttributoBoNome.GetNomeBO1(tipologia);
+            attributoMeta.tipologiaAttributo = TipologiaAttributoBo2Nome.GetNome(tipologia);
             attributoMeta.tipo = tipo;
             attributoMeta.isPartecipaStato = isPartecipaStato;
             attributoMeta.isObbligatorio = isObbligatorio;

@@ -29,7 +29,7 @@ namespace evvovex.LivelloMeta
             var veriValori = new System.Collections.Generic.Stack<AbstractRootFUIFinestra>(1);
 
             foreach (var valore in ValoriConvertibili)
-                if ((abstractRootFUIFinestra | valore) != 0)
+                if ((abstractRootFUIFinestra & valore) != 0)
                 {
                     veriValori.Push(valore);
                     ++hitCount;

@@ -46,7 +46,7 @@ namespace evvovex.LivelloMeta
             var valori = new Stack<AbstractRootFUIGriglia>(1);
             foreach (AbstractRootFUIGriglia valoreConvertibile in ValoriConvertibili)
             {
-                if ((abstractRootFUIGriglia | valoreConvertibile) != default(AbstractRootFUIGriglia))
+                if ((abstractRootFUIGriglia & valoreConvertibile) != default(AbstractRootFUIGriglia))
                     valori.Push(valoreConvertibile);
             }
             if (valori.Count == 0)

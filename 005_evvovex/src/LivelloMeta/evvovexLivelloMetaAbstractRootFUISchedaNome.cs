@@ -26,7 +26,7 @@ namespace evvovex.LivelloMeta
 			if (result != null) return result;
 			Stack<AbstractRootFUIScheda> valoriDaCombinare = new Stack<AbstractRootFUIScheda>(ValoriConvertibili.Length);
 			foreach (AbstractRootFUIScheda uno in ValoriConvertibili)
-				if ((abstractRootFUIScheda | uno) != 0) valoriDaCombinare.Push(uno);
+				if ((abstractRootFUIScheda & uno) != 0) valoriDaCombinare.Push(uno);
 			if (valoriDaCombinare.Count == 0)
 				throw new InvalidCastException("Tipo " + abstractRootFUIScheda.ToString() + " non riconosciuto.");
 			StringBuilder sb = new StringBuilder(valoriDaCombinare.Count);

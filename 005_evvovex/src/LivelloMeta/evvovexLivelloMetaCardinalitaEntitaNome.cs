@@ -34,7 +34,7 @@ namespace evvovex.LivelloMeta {
             var valoriPiuPiccoli = new Stack<CardinalitaEntita>(2);
             foreach (CardinalitaEntita valore in ValoriConvertibili) 
             {
-                if ((cardinalitaEntita | valore) != 0) { valoriPiuPiccoli.Push(valore); }
+                if ((cardinalitaEntita & valore) != 0) { valoriPiuPiccoli.Push(valore); }
             }
     
             if (valoriPiuPiccoli.Count == 0) { throw new System.InvalidCastException("Tipo " + cardinalitaEntita.ToString() +" non riconosciuto."); }

@@ -34,7 +34,7 @@ namespace evvovex.LivelloMeta {
             var valoriPiuPiccoli = new Stack<EntitaBaseBOData>(2);
             foreach (EntitaBaseBOData valore in ValoriConvertibili) 
             {
-                if ((entitaBaseBOData | valore) != 0) { valoriPiuPiccoli.Push(valore); }
+                if ((entitaBaseBOData & valore) != 0) { valoriPiuPiccoli.Push(valore); }
             }
     
             if (valoriPiuPiccoli.Count == 0) { throw new System.InvalidCastException("Tipo " + entitaBaseBOData.ToString() +" non riconosciuto."); }

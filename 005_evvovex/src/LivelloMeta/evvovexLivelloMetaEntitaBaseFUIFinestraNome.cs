@@ -41,7 +41,7 @@ namespace evvovex.LivelloMeta
             var veriValori = new System.Collections.Generic.Stack<EntitaBaseFUIFinestra>(5);
 
             foreach (var valore in ValoriConvertibili)
-                if ((entitaBaseFUIFinestra | valore) != 0)
+                if ((entitaBaseFUIFinestra & valore) != 0)
                 {
                     veriValori.Push(valore);
                     ++hitCount;

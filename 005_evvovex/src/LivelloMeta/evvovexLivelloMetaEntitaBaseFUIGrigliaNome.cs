@@ -60,7 +60,7 @@ namespace evvovex.LivelloMeta
             var valori = new Stack<EntitaBaseFUIGriglia>(3);
             foreach (EntitaBaseFUIGriglia valoreConvertibile in ValoriConvertibili)
             {
-                if ((entitaBaseFUIGriglia | valoreConvertibile) != default(EntitaBaseFUIGriglia))
+                if ((entitaBaseFUIGriglia & valoreConvertibile) != default(EntitaBaseFUIGriglia))
                     valori.Push(valoreConvertibile);
             }
             if (valori.Count == 0)

@@ -30,7 +30,7 @@ namespace evvovex.LivelloMeta
 			if (result != null) return result;
 			Stack<EntitaBaseFUIScheda> valoriDaCombinare = new Stack<EntitaBaseFUIScheda>(ValoriConvertibili.Length);
 			foreach (EntitaBaseFUIScheda uno in ValoriConvertibili)
-				if ((entitaBaseFUIScheda | uno) != 0) valoriDaCombinare.Push(uno);
+				if ((entitaBaseFUIScheda & uno) != 0) valoriDaCombinare.Push(uno);
 			if (valoriDaCombinare.Count == 0)
 				throw new InvalidCastException("Tipo " + entitaBaseFUIScheda.ToString() + " non riconosciuto.");
 			StringBuilder sb = new StringBuilder(valoriDaCombinare.Count);

@@ -86,7 +86,7 @@ namespace evvovex.LivelloMeta
 			Stack<AbstractRootData> pushedValues = new Stack<AbstractRootData>(1);
 			foreach (AbstractRootData singleValue in ValoriConvertibili)
 			{
-				if ((abstractRootData | singleValue) != 0)
+				if ((abstractRootData & singleValue) != 0)
 				{
 					pushedValues.Push(singleValue);
 				}
@@ -349,7 +349,7 @@ namespace evvovex.LivelloMeta
 			Stack<EntitaBaseData> pushedValues = new Stack<EntitaBaseData>(1);
 			foreach (EntitaBaseData singleValue in ValoriConvertibili)
 			{
-				if ((entitaBaseData | singleValue) != 0)
+				if ((entitaBaseData & singleValue) != 0)
 				{
 					pushedValues.Push(singleValue);
 				}

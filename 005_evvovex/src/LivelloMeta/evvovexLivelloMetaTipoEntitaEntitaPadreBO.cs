@@ -37,7 +37,7 @@ namespace evvovex.LivelloMeta {
             var valoriPiuPiccoli = new Stack<TipoEntita>(3);
             foreach (TipoEntita valore in ValoriConvertibili) 
             {
-                if ((tipoEntita | valore) != 0) { valoriPiuPiccoli.Push(valore); }
+                if ((tipoEntita & valore) != 0) { valoriPiuPiccoli.Push(valore); }
             }
     
             if (valoriPiuPiccoli.Count == 0) { throw new System.InvalidCastException("Tipo " + tipoEntita.ToString() +" non riconosciuto."); }

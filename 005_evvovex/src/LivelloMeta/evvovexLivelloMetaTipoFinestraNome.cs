@@ -41,7 +41,7 @@ namespace evvovex.LivelloMeta
             var veriValori = new System.Collections.Generic.Stack<TipoFinestra>(5);
 
             foreach (var valore in ValoriConvertibili)
-                if ((tipoFinestra | valore) != 0)
+                if ((tipoFinestra & valore) != 0)
                 {
                     veriValori.Push(valore);
                     ++hitCount;

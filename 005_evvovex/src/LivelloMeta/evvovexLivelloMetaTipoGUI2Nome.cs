@@ -129,7 +129,7 @@ namespace evvovex.LivelloMeta
             System.Collections.Generic.Stack<TipoGUI2> stack = new System.Collections.Generic.Stack<TipoGUI2>(54);
             foreach (TipoGUI2 discreto3 in ValoriConvertibili)
             {
-                if ((tipoGUI2 | discreto3) != 0)
+                if ((tipoGUI2 & discreto3) != 0)
                 {
                     stack.Push(discreto3);
                 }

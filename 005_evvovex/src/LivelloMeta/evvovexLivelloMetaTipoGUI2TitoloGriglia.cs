@@ -366,7 +366,7 @@ namespace evvovex.LivelloMeta
             System.Collections.Generic.Stack<TipoGUI2> stack = new System.Collections.Generic.Stack<TipoGUI2>(54);
             foreach (TipoGUI2 value in evvovexLivelloMetaTipoGUI2TitoloGriglia.ValoriConvertibili)
             {
-                if ((tipoGUI2 | value) != 0)
+                if ((tipoGUI2 & value) != 0)
                 {
                     stack.Push(value);
                 }

@@ -30,7 +30,7 @@ namespace evvovex.LivelloMeta
 			if (result != null) return result;
 			Stack<TipoGerarchia> valoriDaCombinare = new Stack<TipoGerarchia>(ValoriConvertibili.Length);
 			foreach (TipoGerarchia uno in ValoriConvertibili)
-				if ((tipoGerarchia | uno) != 0) valoriDaCombinare.Push(uno);
+				if ((tipoGerarchia & uno) != 0) valoriDaCombinare.Push(uno);
 			if (valoriDaCombinare.Count == 0)
 				throw new InvalidCastException("Tipo " + tipoGerarchia.ToString() + " non riconosciuto.");
 			StringBuilder sb = new StringBuilder(valoriDaCombinare.Count);

@@ -35,7 +35,7 @@ namespace evvovex.LivelloMeta
             var veriValori = new System.Collections.Generic.Stack<TipoGriglia>(3);
 
             foreach (var valore in ValoriConvertibili)
-                if ((tipoGriglia | valore) != 0)
+                if ((tipoGriglia & valore) != 0)
                 {
                     veriValori.Push(valore);
                     ++hitCount;

@@ -60,7 +60,7 @@ namespace evvovex.LivelloMeta
             var valori = new Stack<TipoGriglia>(3);
             foreach (TipoGriglia valoreConvertibile in ValoriConvertibili)
             {
-                if ((tipoGriglia | valoreConvertibile) != default(TipoGriglia))
+                if ((tipoGriglia & valoreConvertibile) != default(TipoGriglia))
                     valori.Push(valoreConvertibile);
             }
             if (valori.Count == 0)

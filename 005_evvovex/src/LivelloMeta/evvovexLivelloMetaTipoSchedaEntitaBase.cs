@@ -53,7 +53,7 @@ namespace evvovex.LivelloMeta
             var valori = new Stack<TipoScheda>(2);
             foreach (TipoScheda valoreConvertibile in ValoriConvertibili)
             {
-                if ((tipoScheda | valoreConvertibile) != default(TipoScheda))
+                if ((tipoScheda & valoreConvertibile) != default(TipoScheda))
                     valori.Push(valoreConvertibile);
             }
             if (valori.Count == 0)

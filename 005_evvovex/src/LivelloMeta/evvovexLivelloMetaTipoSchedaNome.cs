@@ -30,7 +30,7 @@ namespace evvovex.LivelloMeta
 			if (result != null) return result;
 			Stack<TipoScheda> valoriDaCombinare = new Stack<TipoScheda>(ValoriConvertibili.Length);
 			foreach (TipoScheda uno in ValoriConvertibili)
-				if ((tipoScheda | uno) != 0) valoriDaCombinare.Push(uno);
+				if ((tipoScheda & uno) != 0) valoriDaCombinare.Push(uno);
 			if (valoriDaCombinare.Count == 0)
 				throw new InvalidCastException("Tipo " + tipoScheda.ToString() + " non riconosciuto.");
 			StringBuilder sb = new StringBuilder(valoriDaCombinare.Count);

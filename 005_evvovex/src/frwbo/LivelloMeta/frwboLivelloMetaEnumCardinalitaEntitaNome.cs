@@ -43,7 +43,7 @@ public static string_a ToNome(this EnumCardinalitaEntita enumCardinalitaEntita) 
         if (result != null) return result;
         var typesStack = new Stack<EnumCardinalitaEntita>(2);
         foreach (var t in ValoriConvertibili)
-            if ((enumCardinalitaEntita | t) != 0)
+            if ((enumCardinalitaEntita & t) != 0)
                 typesStack.Push(t);
         if (typesStack.Count == 0)
             throw new InvalidCastException("Tipo " + enumCardinalitaEntita.ToString() + " non riconosciuto.");

@@ -49,7 +49,7 @@ public static string_a ToNome(this TipologiaEntita tipologiaEntita) {
         if (result != null) return result;
         var typesStack = new Stack<TipologiaEntita>(3);
         foreach (var t in ValoriConvertibili)
-            if ((tipologiaEntita | t) != 0)
+            if ((tipologiaEntita & t) != 0)
                 typesStack.Push(t);
         if (typesStack.Count == 0)
             throw new InvalidCastException("Tipo " + tipologiaEntita.ToString() + " non riconosciuto.");
