@@ -624,9 +624,9 @@ namespace Start
                         Version versioneClient = dictVersioniClient[nomeAssemblyApplicazione] as Version;
                         if (versioneClient != null)
                         {
+                            versioneClientStringa = GetVersione(versioneClient);
                             if (File.Exists(fileApp))
                             {                        
-                                versioneClientStringa = GetVersione(versioneClient);
 
                                 if (GetVersione(versioneApp) != versioneClientStringa || !isDllOk)
                                 {                                    
@@ -1086,7 +1086,7 @@ namespace Start
 			{
 				if (process.Id != current.Id)
 				{
-                    string percorsoCompletoProcessoStart = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\"));
+                    string percorsoCompletoProcessoStart = Path.GetDirectoryName(Application.ExecutablePath);
                     string percorsoCompletoProcessoCheckApplicazione = string.Format("{0}\\{1}", percorsoCompletoProcessoStart, nomeProcesso);
                     if (process.MainModule.FileName == percorsoCompletoProcessoCheckApplicazione)
 					{
@@ -1299,7 +1299,7 @@ namespace Start
 
         private static void ScriviInstallLog(bool isdllok)
         {
-            string filePath = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\"));
+            string filePath = Path.GetDirectoryName(Application.ExecutablePath);
             string fileInstallLog = "InstallLog.xml";
             string fileCompletoInstallLog = string.Format("{0}\\{1}", filePath, fileInstallLog);
 
@@ -1316,7 +1316,7 @@ namespace Start
 
         private static bool IsDllOk()
         {
-            string filePath = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\"));
+            string filePath = Path.GetDirectoryName(Application.ExecutablePath);
             string fileInstallLog = "InstallLog.xml";
             string fileCompletoInstallLog = string.Format("{0}\\{1}", filePath, fileInstallLog);
 
@@ -1499,11 +1499,11 @@ namespace Start
             try
             {
                 //recupero il nome del file di remoting dal file config dello start
-                nomeFileRemoting = ConfigurationManager.AppSettings["NomeFileRemoting"];
+                nomeFileRemoting = ConfigurationManager.AppSettings["NomeFileRemoting"] ?? "Remoting.config";
             }
             catch
             {                
-                nomeFileRemoting = "Remoting.Config";
+                nomeFileRemoting = "Remoting.config";
             }
 
             if (!File.Exists(Application.StartupPath + "\\" + nomeFileRemoting))
