@@ -1,13 +1,19 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Start.Configurazione;
+using WrapperBiometrico;
 
 namespace Start
 {
     /// <summary>
-    /// Finestra di accesso: server (dai canali di Remoting.config), nome utente e password.
+    /// Finestra di accesso: server (dai canali di Remoting.config), nome utente e password; con le opzioni
+    /// sulla radice di Remoting.config anche il codice tessera (il lettore lo digita, emulazione tastiera,
+    /// e con Invio conferma) e la lettura biometrica (il palmo appoggiato sul lettore conferma l'accesso).
     /// Dopo ShowDialog lo Start legge dalle proprietà il canale scelto e i dati di accesso.
     /// </summary>
     public class FinestraLogin : Form
@@ -20,6 +26,11 @@ namespace Start
         private TextBox TBPassword;
         private Button BOk;
         private Button BAnnulla;
+        private Label LCodiceTessera;
+        private TextBox TBCodiceTessera;
+        private Label LBiometrico;
+        private Timer TLettore;
+        private LettorePalmSecure mLettore;
 
         private List<CanaleRemoto> mListaServer;
         private bool mOpzioniConnessione;
@@ -34,6 +45,8 @@ namespace Start
             mTokenLogin = tokenLogin;
             InitializeComponent();
             CaricaServer();
+            LeggiOpzioniLogin();
+            ImpostaOpzioniLogin();
             Icon icona = Start.GetIcon();
             if (icona != null)
                 this.Icon = icona;
@@ -72,6 +85,83 @@ namespace Start
                 CBServer.SelectedIndex = 0;
         }
 
+        /// <summary>Opzioni di accesso sulla radice di Remoting.config (scritte dalle opzioni di connessione)</summary>
+        private void LeggiOpzioniLogin()
+        {
+            string nomeFile = Path.Combine(Application.StartupPath, ConfigurationManager.AppSettings["NomeFileRemoting"] ?? "Remoting.config");
+            if (!File.Exists(nomeFile))
+                return;
+            XElement radice = XDocument.Load(nomeFile).Root;
+            Func<string, string> attributo = nome => (string)radice.Attribute(nome) ?? string.Empty;
+            bool valore;
+            IsAttivaLoginBiometrica = bool.TryParse(attributo("IsAttivaLoginBiometrico"), out valore) && valore;
+            IsAttivaCodiceTessera = bool.TryParse(attributo("IsAttivaLoginCodiceTessera"), out valore) && valore;
+            TipoLoginCodiceTessera = attributo("TipoCodiceTessera");
+            ConfigurazioneCodiceTessera = attributo("ConfigurazioneCodiceTessera");
+            IsAttivaCodiceTesseraClienti = bool.TryParse(attributo("IsAttivaLoginCodiceTesseraClienti"), out valore) && valore;
+            TipoLoginCodiceTesseraClienti = attributo("TipoCodiceTesseraClienti");
+            ConfigurazioneCodiceTesseraClienti = attributo("ConfigurazioneCodiceTesseraClienti");
+        }
+
+        /// <summary>Mostra il codice tessera e la lettura biometrica se attivi e sistema la finestra</summary>
+        private void ImpostaOpzioniLogin()
+        {
+            int y = 102;
+            LCodiceTessera.Visible = TBCodiceTessera.Visible = IsAttivaCodiceTessera;
+            if (IsAttivaCodiceTessera)
+            {
+                LCodiceTessera.Top = y + 3;
+                TBCodiceTessera.Top = y;
+                this.ActiveControl = TBCodiceTessera;
+                y += 30;
+            }
+            LBiometrico.Visible = IsAttivaLoginBiometrica;
+            if (IsAttivaLoginBiometrica)
+            {
+                LBiometrico.Top = y;
+                y += 26;
+                try
+                {
+                    AvviaLettore();
+                }
+                catch (Exception)
+                {
+                    LBiometrico.Text = Properties.Resources.ErrBiometricoNonAccessibile;
+                }
+            }
+            BOk.Top = BAnnulla.Top = y + 6;
+            this.ClientSize = new Size(320, y + 41);
+        }
+
+        private void AvviaLettore()
+        {
+            mLettore = new LettorePalmSecure();
+            LBiometrico.Text = string.Format(Properties.Resources.AttesaLetturaSF, "PalmSecure");
+            TLettore.Start();
+        }
+
+        private void TLettore_Tick(object sender, EventArgs e)
+        {
+            byte[] template;
+            try
+            {
+                template = mLettore.Acquisisci();
+            }
+            catch (Exception ex)
+            {
+                TLettore.Stop();
+                LBiometrico.Text = string.Format(Properties.Resources.ErroreLettoreSF, ex.Message);
+                return;
+            }
+            if (template == null)
+                return;
+            TLettore.Stop();
+            LeggiCanale();
+            DatiBiometrici = template;
+            TipoLoginEffettuata = TipoLogin.DatiBiometrici;
+            this.DialogResult = DialogResult.OK;
+        }
+
         private void InitializeComponent()
         {
             this.LServer = new Label();
@@ -82,6 +172,10 @@ namespace Start
             this.TBPassword = new TextBox();
             this.BOk = new Button();
             this.BAnnulla = new Button();
+            this.LCodiceTessera = new Label();
+            this.TBCodiceTessera = new TextBox();
+            this.LBiometrico = new Label();
+            this.TLettore = new Timer();
             this.SuspendLayout();
             this.LServer.Location = new Point(12, 15);
             this.LServer.Size = new Size(90, 23);
@@ -109,19 +203,33 @@ namespace Start
             this.BOk.Name = "BOk";
             this.BOk.Location = new Point(152, 108);
             this.BOk.Size = new Size(75, 23);
-            this.BOk.TabIndex = 3;
+            this.BOk.TabIndex = 4;
             this.BOk.Text = Properties.Resources.OkMI;
             this.BOk.Click += new EventHandler(this.BOk_Click);
             this.BAnnulla.Name = "BAnnulla";
             this.BAnnulla.DialogResult = DialogResult.Cancel;
             this.BAnnulla.Location = new Point(233, 108);
             this.BAnnulla.Size = new Size(75, 23);
-            this.BAnnulla.TabIndex = 4;
+            this.BAnnulla.TabIndex = 5;
             this.BAnnulla.Text = Properties.Resources.AnnullaMI;
+            this.LCodiceTessera.Location = new Point(12, 105);
+            this.LCodiceTessera.Size = new Size(90, 23);
+            this.LCodiceTessera.Text = Properties.Resources.CodiceTesseraMI;
+            this.TBCodiceTessera.Name = "TBCodiceTessera";
+            this.TBCodiceTessera.Location = new Point(108, 102);
+            this.TBCodiceTessera.Size = new Size(200, 20);
+            this.TBCodiceTessera.PasswordChar = '*';
+            this.TBCodiceTessera.TabIndex = 3;
+            this.LBiometrico.Name = "LBiometrico";
+            this.LBiometrico.Location = new Point(12, 102);
+            this.LBiometrico.Size = new Size(296, 23);
+            this.TLettore.Interval = 500;
+            this.TLettore.Tick += new EventHandler(this.TLettore_Tick);
+            this.FormClosed += (s, e) => this.TLettore.Stop();
             this.AcceptButton = this.BOk;
             this.CancelButton = this.BAnnulla;
             this.ClientSize = new Size(320, 143);
-            this.Controls.AddRange(new Control[] { LServer, CBServer, LUtente, TBUtente, LPassword, TBPassword, BOk, BAnnulla });
+            this.Controls.AddRange(new Control[] { LServer, CBServer, LUtente, TBUtente, LPassword, TBPassword, LCodiceTessera, TBCodiceTessera, LBiometrico, BOk, BAnnulla });
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -132,6 +240,20 @@ namespace Start
         }
 
         private void BOk_Click(object sender, EventArgs e)
+        {
+            LeggiCanale();
+            UserName = TBUtente.Text;
+            Password = TBPassword.Text;
+            TipoLoginEffettuata = TipoLogin.UtentePassword;
+            if (IsAttivaCodiceTessera && TBCodiceTessera.Text.Length > 0)
+            {
+                CodiceTessera = TBCodiceTessera.Text;
+                TipoLoginEffettuata = TipoLogin.CodiceTessera;
+            }
+            this.DialogResult = DialogResult.OK;
+        }
+
+        private void LeggiCanale()
         {
             CanaleRemoto canale = CBServer.SelectedItem as CanaleRemoto;
             if (canale != null)
@@ -150,10 +272,6 @@ namespace Start
             {
                 UrlServer = string.Empty;
             }
-            UserName = TBUtente.Text;
-            Password = TBPassword.Text;
-            TipoLoginEffettuata = TipoLogin.UtentePassword;
-            this.DialogResult = DialogResult.OK;
         }
     }
 }

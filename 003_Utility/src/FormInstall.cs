@@ -22,7 +22,7 @@ using System.Windows.Forms;
 using System.Xml;
 
 using evvovex;
-using evvovex.Utility;
+using static evvovex.Utility;
 
 using C1.Win.C1FlexGrid;
 using Lingua = evvovex.Lingua;
@@ -1921,13 +1921,13 @@ namespace Utility
             // Turkce, 6 Deutsch.
             this.mCBLingua.Items.AddRange(new object[] 
             {
-                Lingua.Italiano, 
-                Lingua.English, 
-                Lingua.Espanol, 
-                Lingua.Portugues, 
-                Lingua.Francais, 
-                Lingua.Turkce,
-                Lingua.Deutsch
+                Lingua.ITALIANO, 
+                Lingua.INGLESE, 
+                Lingua.SPAGNOLO, 
+                Lingua.PORTOGHESE, 
+                Lingua.FRANCESE, 
+                Lingua.TURCO,
+                Lingua.TEDESCO
             });
 
             this.LeggiFileConfigStart();
@@ -2301,27 +2301,27 @@ namespace Utility
                         string siglaLingua = xmlDoc.DocumentElement.GetAttribute("Lingua");
                         if (!string.IsNullOrEmpty(siglaLingua))
                         {
-                            if (siglaLingua == LinguaSiglaDueCaratteri.GetSiglaDueCaratteri(Lingua.English))
+                            if (siglaLingua == LinguaSiglaDueCaratteri.GetSiglaDueCaratteri(Lingua.INGLESE))
                             {
                                 this.mCBLingua.SelectedIndex = 1;
                             }
-                            else if (siglaLingua == LinguaSiglaDueCaratteri.GetSiglaDueCaratteri(Lingua.Espanol))
+                            else if (siglaLingua == LinguaSiglaDueCaratteri.GetSiglaDueCaratteri(Lingua.SPAGNOLO))
                             {
                                 this.mCBLingua.SelectedIndex = 2;
                             }
-                            else if (siglaLingua == LinguaSiglaDueCaratteri.GetSiglaDueCaratteri(Lingua.Portugues))
+                            else if (siglaLingua == LinguaSiglaDueCaratteri.GetSiglaDueCaratteri(Lingua.PORTOGHESE))
                             {
                                 this.mCBLingua.SelectedIndex = 3;
                             }
-                            else if (siglaLingua == LinguaSiglaDueCaratteri.GetSiglaDueCaratteri(Lingua.Francais))
+                            else if (siglaLingua == LinguaSiglaDueCaratteri.GetSiglaDueCaratteri(Lingua.FRANCESE))
                             {
                                 this.mCBLingua.SelectedIndex = 4;
                             }
-                            else if (siglaLingua == LinguaSiglaDueCaratteri.GetSiglaDueCaratteri(Lingua.Turkce))
+                            else if (siglaLingua == LinguaSiglaDueCaratteri.GetSiglaDueCaratteri(Lingua.TURCO))
                             {
                                 this.mCBLingua.SelectedIndex = 5;
                             }
-                            else if (siglaLingua == LinguaSiglaDueCaratteri.GetSiglaDueCaratteri(Lingua.Deutsch))
+                            else if (siglaLingua == LinguaSiglaDueCaratteri.GetSiglaDueCaratteri(Lingua.TEDESCO))
                             {
                                 this.mCBLingua.SelectedIndex = 6;
                             }
@@ -2475,30 +2475,30 @@ namespace Utility
                         xmlDoc.DocumentElement.Attributes.Append(xmlAttribute);
                     }
                     // Starts with the Italiano code, so any index outside 1 to 6 saves Italian.
-                    string siglaLingua = LinguaSiglaDueCaratteri.GetSiglaDueCaratteri(Lingua.Italiano);
+                    string siglaLingua = LinguaSiglaDueCaratteri.GetSiglaDueCaratteri(Lingua.ITALIANO);
                     if (this.mCBLingua.SelectedIndex == 1)
                     {
-                        siglaLingua = LinguaSiglaDueCaratteri.GetSiglaDueCaratteri(Lingua.English);
+                        siglaLingua = LinguaSiglaDueCaratteri.GetSiglaDueCaratteri(Lingua.INGLESE);
                     }
                     else if (this.mCBLingua.SelectedIndex == 2)
                     {
-                        siglaLingua = LinguaSiglaDueCaratteri.GetSiglaDueCaratteri(Lingua.Espanol);
+                        siglaLingua = LinguaSiglaDueCaratteri.GetSiglaDueCaratteri(Lingua.SPAGNOLO);
                     }
                     else if (this.mCBLingua.SelectedIndex == 3)
                     {
-                        siglaLingua = LinguaSiglaDueCaratteri.GetSiglaDueCaratteri(Lingua.Portugues);
+                        siglaLingua = LinguaSiglaDueCaratteri.GetSiglaDueCaratteri(Lingua.PORTOGHESE);
                     }
                     else if (this.mCBLingua.SelectedIndex == 4)
                     {
-                        siglaLingua = LinguaSiglaDueCaratteri.GetSiglaDueCaratteri(Lingua.Francais);
+                        siglaLingua = LinguaSiglaDueCaratteri.GetSiglaDueCaratteri(Lingua.FRANCESE);
                     }
                     else if (this.mCBLingua.SelectedIndex == 5)
                     {
-                        siglaLingua = LinguaSiglaDueCaratteri.GetSiglaDueCaratteri(Lingua.Turkce);
+                        siglaLingua = LinguaSiglaDueCaratteri.GetSiglaDueCaratteri(Lingua.TURCO);
                     }
                     else if (this.mCBLingua.SelectedIndex == 6)
                     {
-                        siglaLingua = LinguaSiglaDueCaratteri.GetSiglaDueCaratteri(Lingua.Deutsch);
+                        siglaLingua = LinguaSiglaDueCaratteri.GetSiglaDueCaratteri(Lingua.TEDESCO);
                     }
                     xmlDoc.DocumentElement.SetAttribute("Lingua", siglaLingua);
                     

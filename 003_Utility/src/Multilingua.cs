@@ -35,8 +35,8 @@ namespace Utility
 
 		public static Lingua linguaDefault;
 
-		public static readonly Lingua linguaPrimaria = Lingua.IT;
-		public static readonly string linguaPrimariaString = Lingua.IT.ToString();
+		public static readonly Lingua linguaPrimaria = Lingua.ITALIANO;
+		public static readonly string linguaPrimariaString = Lingua.ITALIANO.ToString();
 
 		public static string linguaDefaultString; //Stringa usata per il ServerMB
 		public const string NameSpaceAssemblySatellite = "CliLanguagePack";
@@ -217,8 +217,8 @@ namespace Utility
 			{
 				if (lingua != linguaPrimaria)
 				{
-					if (lingua != Lingua.EN)
-						risorsaString = GetRisorsa(id, Lingua.EN);
+					if (lingua != Lingua.INGLESE)
+						risorsaString = GetRisorsa(id, Lingua.INGLESE);
 					if (risorsaString == null)
 						risorsaString = GetRisorsa(id, linguaPrimaria);
 				}

@@ -7,7 +7,6 @@
  * not follow a later theme or language change. Kinds with no case yield null.
  */
 using System;
-using Utility.InternaEccezioni;
 using System.Drawing;
 
 using System.Drawing.Imaging;

@@ -28,10 +28,10 @@ namespace evvovex {
 			decimal dividendoDecimale = num * (decimal)divisore;
 			decimal dividendoTruncate = Math.Truncate(dividendoDecimale);
 			if (Math.Abs(dividendoDecimale - dividendoTruncate) >= 0.5m) {
-				risultato = (Convert.ToDecimal(Math.Ceiling(Convert.ToDouble(dividendoDecimale)))) / divisore;
+				risultato = Math.Ceiling(dividendoDecimale) / divisore;
 			}
 			else {
-				risultato = (Convert.ToDecimal(Math.Floor(Convert.ToDouble(dividendoDecimale)))) / divisore;
+				risultato = Math.Floor(dividendoDecimale) / divisore;
 			}
 			if (isNumNegativo) {
 				risultato = -risultato;
@@ -45,7 +45,7 @@ namespace evvovex {
 				sommo*=10;
 			}
 			num*=(decimal)sommo;
-			return (Convert.ToDecimal(Math.Ceiling(Convert.ToDouble(num))))/sommo;
+			return Math.Ceiling(num)/sommo;
 		}
 		public static decimal ArrotondamentoInferiore(decimal num, int cifre) {
 			int i,  sommo=1;
@@ -53,7 +53,7 @@ namespace evvovex {
 				sommo*=10;
 			}
 			num*=(decimal)sommo;
-			return (Convert.ToDecimal(Math.Floor(Convert.ToDouble(num))))/sommo;
+			return Math.Floor(num)/sommo;
 		}
 	}
 }

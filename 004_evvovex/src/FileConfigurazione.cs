@@ -1194,6 +1194,11 @@ namespace evvovex
 				return priSetDataSource;
 			}
 		}
+
+		public override string ToString()
+		{
+			return "user id=" + this.Utente + ";password=" + this.Password + ";data source=" + priDataSource;
+		}
 	}
 	#endregion
 }

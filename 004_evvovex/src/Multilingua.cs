@@ -31,7 +31,7 @@ namespace evvovex {
 		/// </summary>
 		static Multilingua(){
 			if(LettoreFileConfigurazione.DisabilitaFileConfigurazione) {
-				linguaDefault = Lingua.EN_UNIT;
+				linguaDefault = Lingua.INGLESE;
 				linguaDefaultString = linguaDefault.ToString();
 				linguaPrimariaString = linguaDefault.ToString();
 				mFileOLDRisorseSvincolate = string.Empty;

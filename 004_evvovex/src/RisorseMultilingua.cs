@@ -180,15 +180,15 @@ namespace evvovex {
                                     // mapping to a value named X with the IT_RETAIL sigla stores
                                     // LinguaNome's value for "RETAILX". Any other sigla stores the
                                     // plain two-letter language.
-                                    if (laLingua == Lingua.IT_RETAIL)
+                                    if (laLingua == Lingua.RETAILITALIANO)
                                     {
                                         lingua2 = LinguaNome.ToLingua("RETAIL"+LinguaSiglaDueCaratteri.ToLingua(strLingua).Value.ToString()).Value;
                                     }
-                                    else if (laLingua == Lingua.IT_BEAUTY)
+                                    else if (laLingua == Lingua.BEAUTYITALIANO)
                                     {
                                         lingua2 = LinguaNome.ToLingua("BEAUTY"+LinguaSiglaDueCaratteri.ToLingua(strLingua).Value.ToString()).Value;
                                     }
-                                    else if (laLingua == Lingua.IT_PLAN)
+                                    else if (laLingua == Lingua.PLANITALIANO)
                                     {
                                         lingua2 = LinguaNome.ToLingua("PLAN"+LinguaSiglaDueCaratteri.ToLingua(strLingua).Value.ToString()).Value;
                                     }
@@ -469,24 +469,24 @@ namespace evvovex {
 				linguaBase = linguaRichiesta;
 				string prodotto = System.String.Empty;
                 System.Collections.Generic.Stack<Lingua> stack = new System.Collections.Generic.Stack<Lingua>();
-				if (linguaRichiesta != Lingua.EN_UNIT)
+				if (linguaRichiesta != Lingua.INGLESE)
 				{
-					stack.Push(Lingua.EN_UNIT);
+					stack.Push(Lingua.INGLESE);
 					SplitLingua(linguaRichiesta, out linguaBase, out prodotto);
-					if (!System.String.IsNullOrEmpty(prodotto) && linguaBase != Lingua.EN_UNIT)
+					if (!System.String.IsNullOrEmpty(prodotto) && linguaBase != Lingua.INGLESE)
 					{
 						if (linguaBase != Lingua.EN_LOGISOFT)
 						{
 							stack.Push(Lingua.EN_LOGISOFT);
 						}
 						stack.Push(linguaBase);
-						stack.Push(LinguaNome.ToLingua(prodotto + Lingua.EN_UNIT.ToString()).Value);
+						stack.Push(LinguaNome.ToLingua(prodotto + Lingua.INGLESE.ToString()).Value);
 						if (linguaBase != Lingua.EN_LOGISOFT)
 						{
 							stack.Push(LinguaNome.ToLingua(prodotto + Lingua.EN_LOGISOFT.ToString()).Value);
 						}
 					}
-					else if (linguaBase != Lingua.EN_UNIT && linguaBase != Lingua.EN_LOGISOFT)
+					else if (linguaBase != Lingua.INGLESE && linguaBase != Lingua.EN_LOGISOFT)
 					{
 						stack.Push(Lingua.EN_LOGISOFT);
 					}
@@ -502,14 +502,14 @@ namespace evvovex {
 				linguaBase = linguaRichiesta;
 				string prodotto = System.String.Empty;
                 System.Collections.Generic.Stack<Lingua> stack = new System.Collections.Generic.Stack<Lingua>();
-				if (linguaRichiesta != Lingua.EN_UNIT)
+				if (linguaRichiesta != Lingua.INGLESE)
 				{
-					stack.Push(Lingua.EN_UNIT);
+					stack.Push(Lingua.INGLESE);
 					SplitLingua(linguaRichiesta, out linguaBase, out prodotto);
-					if (!System.String.IsNullOrEmpty(prodotto) && linguaBase != Lingua.EN_UNIT)
+					if (!System.String.IsNullOrEmpty(prodotto) && linguaBase != Lingua.INGLESE)
 					{
 						stack.Push(linguaBase);
-						stack.Push(LinguaNome.ToLingua(prodotto + Lingua.EN_UNIT.ToString()).Value);
+						stack.Push(LinguaNome.ToLingua(prodotto + Lingua.INGLESE.ToString()).Value);
 					}
 				}
 				stack.Push(linguaRichiesta);
@@ -582,10 +582,10 @@ namespace evvovex {
 				string titolo = file + "." + LinguaSigla.GetSigla(linguaTemp);
 				switch (linguaTemp)
 				{
-					case Lingua.EN_UNIT:
-					case Lingua.IT_RETAIL:
-					case Lingua.IT_BEAUTY:
-					case Lingua.IT_PLAN:
+					case Lingua.INGLESE:
+					case Lingua.RETAILITALIANO:
+					case Lingua.BEAUTYITALIANO:
+					case Lingua.PLANITALIANO:
 						break;
 					default:
 					{
@@ -597,19 +597,19 @@ namespace evvovex {
 						Lingua linguaPA;
 						if (linguaTemp.ToString().IndexOf("RETAIL") > -1)
 						{
-							linguaPA = Lingua.IT_RETAIL;
+							linguaPA = Lingua.RETAILITALIANO;
 						}
 						else if (linguaTemp.ToString().IndexOf("BEAUTY") > -1)
 						{
-							linguaPA = Lingua.IT_BEAUTY;
+							linguaPA = Lingua.BEAUTYITALIANO;
 						}
 						else if (linguaTemp.ToString().IndexOf("PLAN") > -1)
 						{
-							linguaPA = Lingua.IT_PLAN;
+							linguaPA = Lingua.PLANITALIANO;
 						}
 						else
 						{
-							linguaPA = Lingua.EN_UNIT;
+							linguaPA = Lingua.INGLESE;
 						}
 						if(!System.String.IsNullOrEmpty(NameSpaceAssemblySatellite))
 						{
@@ -685,29 +685,29 @@ namespace evvovex {
 				string titolo = file + "." + LinguaSigla.GetSigla(linguaTemp);
 				switch (linguaTemp)
 				{
-					case Lingua.EN_UNIT:
-					case Lingua.IT_RETAIL:
-					case Lingua.IT_BEAUTY:
-					case Lingua.IT_PLAN:
+					case Lingua.INGLESE:
+					case Lingua.RETAILITALIANO:
+					case Lingua.BEAUTYITALIANO:
+					case Lingua.PLANITALIANO:
 						break;
 					default:
 					{
 						Lingua linguaPA;
 						if (linguaTemp.ToString().IndexOf("RETAIL") > -1)
 						{
-							linguaPA = Lingua.IT_RETAIL;
+							linguaPA = Lingua.RETAILITALIANO;
 						}
 						else if (linguaTemp.ToString().IndexOf("BEAUTY") > -1)
 						{
-							linguaPA = Lingua.IT_BEAUTY;
+							linguaPA = Lingua.BEAUTYITALIANO;
 						}
 						else if (linguaTemp.ToString().IndexOf("PLAN") > -1)
 						{
-							linguaPA = Lingua.IT_PLAN;
+							linguaPA = Lingua.PLANITALIANO;
 						}
 						else
 						{
-							linguaPA = Lingua.EN_UNIT;
+							linguaPA = Lingua.INGLESE;
 						}
 						if(!System.String.IsNullOrEmpty(NameSpaceAssemblySatellite))
 						{

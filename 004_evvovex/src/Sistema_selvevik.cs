@@ -16,9 +16,6 @@ using System.Data.Entity.Core.EntityClient;
 using System.Data.Entity.Core.Objects;
 #endif
 using System.Data.Common;
-using fd = evvovex.fd_Data;
-using cp = evvovex.fd_ComponenteParametro;
-using fdt = evvovex.fd_DataType;
 using MySql.Data.MySqlClient;
 using System.Xml.Serialization;
 using System.Data.SQLite;

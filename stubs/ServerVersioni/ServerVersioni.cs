@@ -1,12 +1,16 @@
 // Stand-in del server delle versioni (BrokerFacade): pubblica IGestoreVersioni via .NET Remoting
 // (canale tcp su 127.0.0.1) e serve i file di una cartella client con le loro versioni.
-// Il login arriva criptato con la sua chiave RSA: lo decripta e rifiuta utente o password errati.
-// Uso: ServerVersioni.exe porta cartellaClient utente password [cartellaStart]
+// Il login arriva criptato con la sua chiave RSA: lo decripta e rifiuta utente o password errati;
+// accetta anche il codice tessera indicato (criptato) e il template biometrico del file indicato (in chiaro).
+// Con http=porta è un server live: i parametri live puntano al suo repository http su 127.0.0.1,
+// che serve Client.zip (cartella client) e ClientStart.zip (cartella Start).
+// Uso: ServerVersioni.exe porta cartellaClient utente password [cartellaStart] [tessera=codice] [template=file] [http=porta]
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
@@ -30,6 +34,8 @@ namespace ServerVersioni
         private readonly string mCartellaStart;
         private readonly string mUtente;
         private readonly string mPassword;
+        public string Tessera, UrlHttp;
+        public byte[] Template;
 
         public GestoreVersioni(string cartellaClient, string cartellaStart, string utente, string password)
         {
@@ -81,10 +87,42 @@ namespace ServerVersioni
             return Comprimi(mCartellaStart, new List<string>(LeggiVersioni(mCartellaStart).Keys.Cast<string>()));
         }
 
-        /// <summary>Server non live: nessun parametro live.</summary>
+        /// <summary>Server non live (senza http): nessun parametro live.</summary>
         public Hashtable GetParametriLive()
         {
-            return null;
+            if (UrlHttp == null)
+                return null;
+            Hashtable parametri = new Hashtable { { "Esito", "OK" }, { "http", UrlHttp } };
+            foreach (string cartella in new[] { mCartellaStart, mCartellaClient })
+                foreach (DictionaryEntry file in cartella == null ? new Hashtable() : LeggiVersioni(cartella))
+                    if (file.Value is Version versione && Path.GetExtension((string)file.Key) == ".exe")
+                        parametri[file.Key] = string.Format("{0}.{1}.{2}", versione.Major, versione.Minor, versione.Build);
+            return parametri;
+        }
+
+        /// <summary>Repository http: risponde con lo zip di tutta la cartella client o Start.</summary>
+        public void ServiHttp(int porta)
+        {
+            HttpListener ascolto = new HttpListener();
+            ascolto.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", porta));
+            ascolto.Start();
+            UrlHttp = string.Format("http://127.0.0.1:{0}/", porta);
+            new Thread(() => { while (true) Rispondi(ascolto.GetContext()); }) { IsBackground = true }.Start();
+        }
+
+        private void Rispondi(HttpListenerContext contesto)
+        {
+            string nome = contesto.Request.Url.AbsolutePath.Trim('/');
+            string cartella = nome == "Client.zip" ? mCartellaClient : nome == "ClientStart.zip" ? mCartellaStart : null;
+            Console.WriteLine("HTTP: " + nome);
+            if (cartella == null)
+                contesto.Response.StatusCode = 404;
+            else
+            {
+                byte[] zip = Comprimi(cartella, new List<string>(LeggiVersioni(cartella).Keys.Cast<string>()));
+                contesto.Response.OutputStream.Write(zip, 0, zip.Length);
+            }
+            contesto.Response.Close();
         }
 
         /// <summary>Decripta il login e lo controlla; un nuovo tipo di login si aggiunge qui.</summary>
@@ -97,8 +135,15 @@ namespace ServerVersioni
             }
             catch (CryptographicException)
             {
+                // il template biometrico arriva in chiaro
+                if (Template != null && login.SequenceEqual(Template))
+                    return;
                 throw new UnauthorizedAccessException("Login non decifrabile.");
             }
+            if (Tessera != null && testo == Tessera)
+                return;
+            if (testo.IndexOf(SeparatoreLogin, StringComparison.Ordinal) < 0)
+                throw new UnauthorizedAccessException("Codice tessera non valido.");
             int posizione = testo.IndexOf(SeparatoreLogin, StringComparison.Ordinal);
             if (posizione < 0 || testo.Substring(0, posizione) != mUtente || testo.Substring(posizione + SeparatoreLogin.Length) != mPassword)
                 throw new UnauthorizedAccessException("Utente o password non validi.");
@@ -153,7 +198,13 @@ namespace ServerVersioni
             formatter.TypeFilterLevel = System.Runtime.Serialization.Formatters.TypeFilterLevel.Full;
             ChannelServices.RegisterChannel(new TcpServerChannel(proprieta, formatter), false);
 
-            GestoreVersioni gestore = new GestoreVersioni(argomenti[1], argomenti.Length > 4 ? argomenti[4] : null, argomenti[2], argomenti[3]);
+            Dictionary<string, string> opzioni = argomenti.Skip(4).Where(a => a.Contains("=")).ToDictionary(a => a.Substring(0, a.IndexOf('=')), a => a.Substring(a.IndexOf('=') + 1));
+            GestoreVersioni gestore = new GestoreVersioni(argomenti[1], argomenti.Skip(4).FirstOrDefault(a => !a.Contains("=")), argomenti[2], argomenti[3]);
+            opzioni.TryGetValue("tessera", out gestore.Tessera);
+            if (opzioni.ContainsKey("template"))
+                gestore.Template = File.ReadAllBytes(opzioni["template"]);
+            if (opzioni.ContainsKey("http"))
+                gestore.ServiHttp(int.Parse(opzioni["http"]));
             RemotingServices.Marshal(gestore, UtilityStarter.NomeOggettoGestoreVersioni);
             Console.WriteLine("ServerVersioni in ascolto su tcp://127.0.0.1:{0}/{1}", porta, UtilityStarter.NomeOggettoGestoreVersioni);
             Thread.Sleep(Timeout.Infinite);

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -7,26 +8,38 @@ namespace Start.Tests
 {
     /// <summary>
     /// Avvia lo Start (Start.Main) nella cartella in cui si trova e fa da utente: compila la
-    /// finestra di accesso con utente e password degli argomenti, preme OK, chiude la finestra
-    /// d'errore e scrive in finestre.txt le finestre viste (e il testo di quella d'errore).
+    /// finestra di accesso con utente e password degli argomenti (e il codice tessera, se c'è; utente "-":
+    /// non tocca nulla), preme OK (con la tastiera a video solo dopo che è partita), chiude la finestra
+    /// d'errore e i messaggi e scrive in finestre.txt le finestre viste (e il testo di quella d'errore).
+    /// Con 19 argomenti è lo Start riavviato con i parametri: lo avvia con quelli.
     /// </summary>
     public static class Pilota
     {
-        private static string mUtente, mPassword, mUltima;
+        private static string mUtente, mPassword, mTessera, mUltima;
 
         public static void Main(string[] argomenti)
         {
-            if (argomenti.Length < 2)
+            string[] parametri = new string[0];
+            if (argomenti.Length >= 19)
+            {
+                Scrivi("Riavvio con parametri");
+                parametri = argomenti;
+            }
+            else if (argomenti.Length < 2)
             {
                 // lo Start si riavvia dopo un errore: qui basta annotarlo
-                File.AppendAllText(Path.Combine(Application.StartupPath, "finestre.txt"), "Riavvio" + Environment.NewLine);
+                Scrivi("Riavvio");
                 return;
             }
-            mUtente = argomenti[0];
-            mPassword = argomenti[1];
+            else
+            {
+                mUtente = argomenti[0];
+                mPassword = argomenti[1];
+                mTessera = argomenti.Length > 2 ? argomenti[2] : null;
+            }
             Application.Idle += (s, e) => Controlla();
             Application.AddMessageFilter(new Filtro());
-            typeof(global::Start.Start).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] });
+            typeof(global::Start.Start).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { parametri });
             Environment.Exit(0);
         }
 
@@ -49,22 +62,30 @@ namespace Start.Tests
                 if (nome != mUltima)
                 {
                     mUltima = nome;
-                    File.AppendAllText(Path.Combine(Application.StartupPath, "finestre.txt"), nome + Environment.NewLine);
+                    Scrivi(nome);
                 }
-                if (nome == "FinestraLogin" && f.DialogResult == DialogResult.None)
+                if (nome == "FinestraLogin" && f.DialogResult == DialogResult.None && mUtente != "-"
+                    && (ConfigurationManager.AppSettings["TastieraOnScreen"] != "true" || File.Exists(Path.Combine(Application.StartupPath, "tastiera.txt"))))
                 {
                     f.Controls.Find("TBUtente", true)[0].Text = mUtente;
                     f.Controls.Find("TBPassword", true)[0].Text = mPassword;
+                    f.Controls.Find("TBCodiceTessera", true)[0].Text = mTessera;
                     ((Button)f.Controls.Find("BOk", true)[0]).PerformClick();
                 }
+                else if (nome == "MessageBoxForm")
+                    f.Close();
                 else if (nome == "FinestraEccezione")
                 {
-                    File.AppendAllText(Path.Combine(Application.StartupPath, "finestre.txt"),
-                        f.Controls.Find("LTesto", true)[0].Text + Environment.NewLine + f.Controls.Find("TBDettagli", true)[0].Text + Environment.NewLine);
+                    Scrivi(f.Controls.Find("LTesto", true)[0].Text + Environment.NewLine + f.Controls.Find("TBDettagli", true)[0].Text);
                     f.Close();
                 }
                 return;
             }
+        }
+
+        private static void Scrivi(string testo)
+        {
+            File.AppendAllText(Path.Combine(Application.StartupPath, "finestre.txt"), testo + Environment.NewLine);
         }
     }
 }

@@ -1,5 +1,5 @@
 namespace evvovex.Predesk {
-    using evvovex.Utility;
+    using static evvovex.Utility;
     using System;
     using System.IO;
     using System.Linq;

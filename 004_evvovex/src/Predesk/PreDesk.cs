@@ -304,7 +304,7 @@ namespace evvovex.Predesk
 
         public static bool Tokenize(string token, string userName, out string errore)
         {
-            ResultOperazione risultato = GetClientServizi().BurnTokenHoreca(IDInstallazione, true, userName);
+            ResultOperazione risultato = GetClientServizi().BurnTokenHoreca(IDInstallazione, true, token, userName);
             if (risultato.esito)
             {
                 errore = string.Empty;

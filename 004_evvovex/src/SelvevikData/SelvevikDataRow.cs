@@ -116,6 +116,8 @@ namespace evvovex.SelvevikData
                 mValori[columnIndex] = value; 
                 if (RowState == DataRowState.Unchanged)
                     RowState = DataRowState.Modified;
+                if (Table != null)
+                    Table.Rows.LastEdit = DateTime.Now;
             }
         }
 

@@ -56,7 +56,7 @@ namespace evvovex.SelvevikData {
 				string[] values = rows[r].Split(new string[] { SepValue }, StringSplitOptions.None);
 				object[] row = new object[values.Length - 2];
 				for (int v = 2; v < values.Length; v++) {
-					if (types[v] == null || types[v] == typeof(object)) {
+					if ((types[v] == null || types[v] == typeof(object)) && values[v] != NullValue) {
 						row[v - 2] = colonnePolimorfiche[v - 2][r - 1];
                     } else {
 						row[v - 2] = ConvertValue(values[v], types[v]);
@@ -247,7 +247,7 @@ namespace evvovex.SelvevikData {
 			}
 		}
 
-		public DateTime LastEdit { get; private set; }
+		public DateTime LastEdit { get; internal set; }
 
 		public void Clear() {
 			mRows = new List<SelvevikDataRow>();

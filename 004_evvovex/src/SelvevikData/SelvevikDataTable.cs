@@ -188,7 +188,7 @@ namespace evvovex.SelvevikData {
 						if (string.IsNullOrEmpty(operatore)) {
 							throw new Exception("Operatore non trovato");
 						}
-						string[] parametri = singoloAND2.Split(FiltroSingolo.Operatori, StringSplitOptions.RemoveEmptyEntries);
+						string[] parametri = singoloAND2.Split(new string[] { operatore }, 2, StringSplitOptions.RemoveEmptyEntries);
 						if (parametri.Length < 2) {
 							throw new Exception("Impossibile determinare il filtro: " + singoloAND2);
 						}

@@ -1,0 +1,15 @@
+using System;
+
+namespace ComFacadeGUI.FacadeComune
+{
+    /// <summary>
+    /// Giudizio dell'utente raccolto dal client.
+    /// </summary>
+    [Serializable]
+    public enum SoddisfazioneUtente
+    {
+        Nessuna = 0,
+        Soddisfatto = 1,
+        NonSoddisfatto = 2
+    }
+}

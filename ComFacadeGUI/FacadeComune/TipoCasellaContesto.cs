@@ -1,0 +1,15 @@
+using System;
+
+namespace ComFacadeGUI.FacadeComune
+{
+    /// <summary>
+    /// Casella dell'interfaccia da cui parte un menu contestuale.
+    /// </summary>
+    [Serializable]
+    public enum TipoCasellaContesto
+    {
+        Nessuna = 0,
+        Navigatore = 1,
+        FinestraLavoro = 2
+    }
+}

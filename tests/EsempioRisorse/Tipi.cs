@@ -1,0 +1,8 @@
+namespace EsempioRisorse
+{
+    public enum StatoCliente
+    {
+        Attivo,
+        Sospeso
+    }
+}
