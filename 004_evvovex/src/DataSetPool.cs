@@ -307,10 +307,10 @@ namespace evvovex {
           //==========================================
           // RIPULISCO DA TUTTI GLI INDICI CON LE COLONNE RIMOSSE
           //==========================================
-          var DataTable_Indexes = (IList)tabella.GetFieldValue("indexes");
+          var DataTable_Indexes = (IList)(tabella.TryGetFieldValue("indexes") ?? tabella.GetFieldValue("_indexes")); // "_indexes" nel System.Data di Mono
           var DaRimuovere = new ArrayList();
           foreach (var index in DataTable_Indexes) {
-            var indexFields = (IList)index.GetFieldValue("IndexFields");
+            var indexFields = (IList)(index.TryGetFieldValue("IndexFields") ?? index.GetFieldValue("_indexFields"));
             foreach (var indexField in indexFields) {
               var obj = (DataColumn)((ValueType)indexField).WrapIfValueType().GetFieldValue("Column");
               if (daRimuovere.Contains(obj)) {
