@@ -26,11 +26,13 @@ namespace Start
         private TextBox TBPassword;
         private Button BOk;
         private Button BAnnulla;
+        private Button BOpzioni;
         private Label LCodiceTessera;
         private TextBox TBCodiceTessera;
         private Label LBiometrico;
         private Timer TLettore;
-        private LettorePalmSecure mLettore;
+        // lettura dal lettore biometrico: WrapperBiometrico.dll c'è solo dove il lettore è installato
+        private Func<byte[]> mAcquisisci;
 
         private List<CanaleRemoto> mListaServer;
         private bool mOpzioniConnessione;
@@ -129,13 +131,45 @@ namespace Start
                     LBiometrico.Text = Properties.Resources.ErrBiometricoNonAccessibile;
                 }
             }
+            BOpzioni.Visible = mOpzioniConnessione;
+            if (mOpzioniConnessione)
+            {
+                ImpostaTestoOpzioni();
+                BOpzioni.Top = y + 6;
+                y += 30;
+            }
             BOk.Top = BAnnulla.Top = y + 6;
             this.ClientSize = new Size(320, y + 41);
         }
 
+        // a parte: Utility.dll serve solo con le opzioni di connessione
+        private void ImpostaTestoOpzioni()
+        {
+            BOpzioni.Text = Utility.Multilingua.GetRisorsa("OpzioniConnessione");
+        }
+
+        /// <summary>Opzioni di connessione: al ritorno rilegge i server e le opzioni di accesso</summary>
+        private void BOpzioni_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                using (Utility.FormInstall formInstall = new Utility.FormInstall(false, false))
+                    formInstall.ShowDialog(this);
+                string stileTastiera, lingua;
+                Start.LeggiServer(ref mListaServer, out stileTastiera, out lingua);
+                CaricaServer();
+                LeggiOpzioniLogin();
+                ImpostaOpzioniLogin();
+            }
+            catch (Exception ex)
+            {
+                FinestraEccezione.Show(Properties.Resources.ErrAperturaOpzioniConnessione, Properties.Resources.Errore, ex.Message, false, false);
+            }
+        }
+
         private void AvviaLettore()
         {
-            mLettore = new LettorePalmSecure();
+            mAcquisisci = new LettorePalmSecure().Acquisisci;
             LBiometrico.Text = string.Format(Properties.Resources.AttesaLetturaSF, "PalmSecure");
             TLettore.Start();
         }
@@ -145,7 +179,7 @@ namespace Start
             byte[] template;
             try
             {
-                template = mLettore.Acquisisci();
+                template = mAcquisisci();
             }
             catch (Exception ex)
             {
@@ -172,6 +206,7 @@ namespace Start
             this.TBPassword = new TextBox();
             this.BOk = new Button();
             this.BAnnulla = new Button();
+            this.BOpzioni = new Button();
             this.LCodiceTessera = new Label();
             this.TBCodiceTessera = new TextBox();
             this.LBiometrico = new Label();
@@ -212,6 +247,11 @@ namespace Start
             this.BAnnulla.Size = new Size(75, 23);
             this.BAnnulla.TabIndex = 5;
             this.BAnnulla.Text = Properties.Resources.AnnullaMI;
+            this.BOpzioni.Name = "BOpzioni";
+            this.BOpzioni.Location = new Point(12, 108);
+            this.BOpzioni.Size = new Size(296, 23);
+            this.BOpzioni.TabIndex = 6;
+            this.BOpzioni.Click += new EventHandler(this.BOpzioni_Click);
             this.LCodiceTessera.Location = new Point(12, 105);
             this.LCodiceTessera.Size = new Size(90, 23);
             this.LCodiceTessera.Text = Properties.Resources.CodiceTesseraMI;
@@ -229,7 +269,7 @@ namespace Start
             this.AcceptButton = this.BOk;
             this.CancelButton = this.BAnnulla;
             this.ClientSize = new Size(320, 143);
-            this.Controls.AddRange(new Control[] { LServer, CBServer, LUtente, TBUtente, LPassword, TBPassword, LCodiceTessera, TBCodiceTessera, LBiometrico, BOk, BAnnulla });
+            this.Controls.AddRange(new Control[] { LServer, CBServer, LUtente, TBUtente, LPassword, TBPassword, LCodiceTessera, TBCodiceTessera, LBiometrico, BOk, BAnnulla, BOpzioni });
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

@@ -694,7 +694,7 @@ namespace Start
                                 {
                                     {
                                         string fullNameSorgente = Path.Combine(tempClient, fileEntry.Key.ToString());
-                                        string fullNameDestinazione = CheckFileName(appPath, listaFilesNonSovrascrivibili, fileEntry.Key.ToString());
+                                        string fullNameDestinazione = Path.Combine(appPath, CheckFileName(appPath, listaFilesNonSovrascrivibili, fileEntry.Key.ToString()));
                                         
                                         if (File.Exists(fullNameDestinazione))
                                             File.Delete(fullNameDestinazione);

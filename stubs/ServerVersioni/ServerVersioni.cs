@@ -128,6 +128,9 @@ namespace ServerVersioni
         /// <summary>Decripta il login e lo controlla; un nuovo tipo di login si aggiunge qui.</summary>
         private void VerificaLogin(byte[] login)
         {
+            // il template biometrico arriva in chiaro
+            if (Template != null && login.SequenceEqual(Template))
+                return;
             string testo;
             try
             {
@@ -135,17 +138,14 @@ namespace ServerVersioni
             }
             catch (CryptographicException)
             {
-                // il template biometrico arriva in chiaro
-                if (Template != null && login.SequenceEqual(Template))
-                    return;
                 throw new UnauthorizedAccessException("Login non decifrabile.");
             }
             if (Tessera != null && testo == Tessera)
                 return;
-            if (testo.IndexOf(SeparatoreLogin, StringComparison.Ordinal) < 0)
-                throw new UnauthorizedAccessException("Codice tessera non valido.");
             int posizione = testo.IndexOf(SeparatoreLogin, StringComparison.Ordinal);
-            if (posizione < 0 || testo.Substring(0, posizione) != mUtente || testo.Substring(posizione + SeparatoreLogin.Length) != mPassword)
+            if (posizione < 0)
+                throw new UnauthorizedAccessException("Codice tessera non valido.");
+            if (testo.Substring(0, posizione) != mUtente || testo.Substring(posizione + SeparatoreLogin.Length) != mPassword)
                 throw new UnauthorizedAccessException("Utente o password non validi.");
         }
 

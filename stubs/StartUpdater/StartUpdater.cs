@@ -12,7 +12,8 @@ namespace StartUpdater
     {
         public static void Main(string[] argomenti)
         {
-            string cartella = AppDomain.CurrentDomain.BaseDirectory;
+            // Start lo avvia con un percorso scritto con \ anche dove non separa le cartelle (Mono)
+            string cartella = Path.GetDirectoryName(typeof(Programma).Assembly.Location.Replace('\\', Path.DirectorySeparatorChar));
             foreach (string nome in (argomenti.Length > 0 ? argomenti[0] : string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 string file = Path.Combine(cartella, nome);

@@ -40,7 +40,9 @@ namespace Tastiera
         [STAThread]
         public static void Main(string[] argomenti)
         {
-            File.WriteAllLines("tastiera.txt", new[] { string.Join(" ", argomenti), Process.GetCurrentProcess().Id.ToString() });
+            File.WriteAllLines("tastiera.tmp", new[] { string.Join(" ", argomenti), Process.GetCurrentProcess().Id.ToString() });
+            File.Delete("tastiera.txt");
+            File.Move("tastiera.tmp", "tastiera.txt");
             int altezza;
             Application.Run(new FinestraTastiera(argomenti.Length > 0 && int.TryParse(argomenti[0], out altezza) ? altezza : 0));
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -11,11 +12,13 @@ namespace Start.Tests
     /// finestra di accesso con utente e password degli argomenti (e il codice tessera, se c'è; utente "-":
     /// non tocca nulla), preme OK (con la tastiera a video solo dopo che è partita), chiude la finestra
     /// d'errore e i messaggi e scrive in finestre.txt le finestre viste (e il testo di quella d'errore).
-    /// Con 19 argomenti è lo Start riavviato con i parametri: lo avvia con quelli.
+    /// Senza server apre le opzioni di connessione e vi aggiunge il server "nome|indirizzo|porta" della
+    /// variabile d'ambiente PILOTA_SERVER. Con 19 argomenti è lo Start riavviato con i parametri: lo avvia con quelli.
     /// </summary>
     public static class Pilota
     {
         private static string mUtente, mPassword, mTessera, mUltima;
+        private static bool mServerAggiunto;
 
         public static void Main(string[] argomenti)
         {
@@ -54,7 +57,8 @@ namespace Start.Tests
 
         private static void Controlla()
         {
-            foreach (Form f in Application.OpenForms)
+            // la finestra aperta per ultima è quella davanti
+            foreach (Form f in Application.OpenForms.Cast<Form>().Reverse())
             {
                 if (!f.Visible)
                     continue;
@@ -64,7 +68,19 @@ namespace Start.Tests
                     mUltima = nome;
                     Scrivi(nome);
                 }
-                if (nome == "FinestraLogin" && f.DialogResult == DialogResult.None && mUtente != "-"
+                if (nome == "FinestraLogin" && ((ComboBox)f.Controls.Find("CBServer", true)[0]).Items.Count == 0 && !mServerAggiunto)
+                    ((Button)f.Controls.Find("BOpzioni", true)[0]).PerformClick();
+                else if (nome == "FormInstall" && !mServerAggiunto)
+                {
+                    mServerAggiunto = true;
+                    string[] server = Environment.GetEnvironmentVariable("PILOTA_SERVER").Split('|');
+                    f.Controls.Find("TBNome", true)[0].Text = server[0];
+                    f.Controls.Find("TBIndirizzo", true)[0].Text = server[1];
+                    f.Controls.Find("TBPorta", true)[0].Text = server[2];
+                    ((Button)f.Controls.Find("BAggiungi", true)[0]).PerformClick();
+                    ((Button)f.Controls.Find("BFine", true)[0]).PerformClick();
+                }
+                else if (nome == "FinestraLogin" && f.DialogResult == DialogResult.None && mUtente != "-"
                     && (ConfigurationManager.AppSettings["TastieraOnScreen"] != "true" || File.Exists(Path.Combine(Application.StartupPath, "tastiera.txt"))))
                 {
                     f.Controls.Find("TBUtente", true)[0].Text = mUtente;

@@ -128,7 +128,8 @@ namespace Start.Tests
             File.Delete(Path.Combine(mCli, "argomenti.txt"));
             File.Delete(Path.Combine(mCli, "finestre.txt"));
             string argomentiPilota = string.Join(" ", new[] { utente, password, tessera }.Where(a => a != null).Select(a => "\"" + a + "\""));
-            ProcessStartInfo psi = new ProcessStartInfo("mono", "Start.Tests.exe " + argomentiPilota) { UseShellExecute = false, WorkingDirectory = mCli };
+            // come chi lo avvia da un'altra cartella
+            ProcessStartInfo psi = new ProcessStartInfo("mono", string.Format("\"{0}\" {1}", Path.Combine(mCli, "Start.Tests.exe"), argomentiPilota)) { UseShellExecute = false, WorkingDirectory = mRadice };
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
             using (Process start = Process.Start(psi))
                 Assert.True(start.WaitForExit(90000), "lo Start non termina");
@@ -363,6 +364,28 @@ namespace Start.Tests
             string[] tastiera = File.ReadAllLines(Path.Combine(mCli, "tastiera.txt"));
             Assert.EndsWith(" 0", tastiera[0]);
             Assert.Throws<ArgumentException>(() => Process.GetProcessById(int.Parse(tastiera[1])));
+        }
+
+        [Fact] // S12
+        public void SenzaServerLeOpzioniDiConnessioneAggiungonoIlServerChePoiSiUsa()
+        {
+            foreach (string file in Directory.GetFiles(Bin, "*.dll").Concat(new[] { Path.Combine(Bin, "TemiClient.xml") }))
+                if (!File.Exists(Path.Combine(mCli, Path.GetFileName(file))))
+                    File.Copy(file, Path.Combine(mCli, Path.GetFileName(file)));
+            File.WriteAllText(Path.Combine(mCli, "Remoting.config"), "<Canali />");
+            Imposta("OpzioniConnessione", "true");
+            Environment.SetEnvironmentVariable("PILOTA_SERVER", "Sede|127.0.0.1|" + mPorta);
+            try
+            {
+                string[] argomenti = AvviaStart(PasswordGiusta);
+
+                Assert.Equal(new[] { "Sede", Utente, PasswordGiusta, string.Format("gtcp://127.0.0.1:{0}/BrokerFacade", mPorta) }, argomenti.Take(4));
+                Assert.StartsWith("FinestraLogin" + Environment.NewLine + "FormInstall" + Environment.NewLine + "FinestraLogin", Finestre());
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PILOTA_SERVER", null);
+            }
         }
     }
 }
