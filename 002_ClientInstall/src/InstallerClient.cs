@@ -384,14 +384,14 @@ namespace ClientInstall
         }
 
         /// <summary>
-        /// Cambia il valore di un parametro all'interno della parte appSettings del file di configurazione start.exe.config
+        /// Cambia il valore di un parametro all'interno della parte appSettings del file di configurazione Start.exe.config
         /// </summary> 
         private bool SalvaFileConfigStart(string usaPalmSecure, string usaCodiceTessera, string attivaLoginBio, string attivaLoginTessera, string utenteDefault, string passwordDefault)
         {
             bool result = true;
             try
             {
-                string filename = Path.Combine(GetPath(), "start.exe.config");
+                string filename = Path.Combine(GetPath(), "Start.exe.config");
                 if (File.Exists(filename))
                 {
                     XmlDocument xmlDoc = new XmlDocument();
@@ -436,7 +436,7 @@ namespace ClientInstall
                 }
                 if (!string.IsNullOrEmpty(attivaLoginBio) || !string.IsNullOrEmpty(attivaLoginTessera))
                 {
-                    filename = Path.Combine(GetPath(), "remoting.config");
+                    filename = Path.Combine(GetPath(), "Remoting.config");
                     if (File.Exists(filename))
                     {
                         XmlDocument xmlDoc = new XmlDocument();

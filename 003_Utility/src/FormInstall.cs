@@ -1867,15 +1867,16 @@ namespace Utility
         }
 
         /// <summary>
-        /// Moves the selected row one place down when a row lies below it, and scrolls the current
-        /// row into view.
+        /// Moves the selected row one place down when a row lies below it. The selection and
+        /// scroll position follow the row.
         /// </summary>
         private void BGiu_Click(object sender, System.EventArgs e)
         {
+            int tempRow = this.c1FlexGrid1.Row;
             if (this.c1FlexGrid1.Row + 1 < this.c1FlexGrid1.Rows.Count)
             {
                 this.c1FlexGrid1.Rows.Move(this.c1FlexGrid1.Row, this.c1FlexGrid1.Row + 1);
-
+                this.c1FlexGrid1.Row = tempRow + 1;
                 this.c1FlexGrid1.ShowCell(this.c1FlexGrid1.Row, 0);
             }
         }
@@ -1982,7 +1983,7 @@ namespace Utility
                 bool trovatoCampo = false;
                 XmlDocument xmlDoc;
 
-                string pathFilePalmSecure = Path.Combine(this.GetPath(), "start.exe.config");
+                string pathFilePalmSecure = Path.Combine(this.GetPath(), "Start.exe.config");
 
                 if (File.Exists(pathFilePalmSecure))
                 {
@@ -2058,9 +2059,8 @@ namespace Utility
                     this.tabControl1.TabPages.Remove(this.TPOpzioniLogin);
                 }
 
-                // This is the file BFine_Click writes as Remoting.config. On Windows, file names
-                // match without regard to case.
-                string pathFileConfig = Path.Combine(GetPath(), "remoting.config");
+                // This is the file BFine_Click writes, under the same spelling.
+                string pathFileConfig = Path.Combine(GetPath(), "Remoting.config");
 
                 if (File.Exists(pathFileConfig))
                 {
@@ -2350,7 +2350,7 @@ namespace Utility
             bool esito = true;
             try
             {
-                string pathFileConfig = Path.Combine(this.GetPath(), "remoting.config");
+                string pathFileConfig = Path.Combine(this.GetPath(), "Remoting.config");
 
                 if (File.Exists(pathFileConfig))
                 {

@@ -229,7 +229,7 @@ namespace Utility
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(231, 165);
+            this.ClientSize = new System.Drawing.Size(231, 195);
             this.ControlBox = false;
             this.Controls.Add(this.mCBData);
             this.Controls.Add(this.mbOK);
