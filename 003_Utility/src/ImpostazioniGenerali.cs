@@ -142,6 +142,8 @@ namespace Utility
         }
 
         public static bool IsComodato;
+        /// <summary>Servizio che dà versione e indirizzo del pacchetto dell'assistenza remota (Passviewer.AvviaPassviewer).</summary>
+        public static string UrlAggiornamentoPassviewer = "https://updates.example/AspService.aspx?Servizio=QueryPasscom&VersioneIDesk=01000&Versione=LAST";
         public static int DelayWaitCursor;
         public static bool GestisciOpzioniTouch; 
         public static bool GestisciOpzioniCallerID;

@@ -516,7 +516,7 @@ namespace Utility
             {
                 for (int i = 0; i < lista1.Count; i++)
                 {
-                    if (lista1[i] != lista2[i])
+                    if (!Equals(lista1[i], lista2[i]))
                     {
                         VerificaModifiche = false;
                         break;
@@ -1704,7 +1704,6 @@ namespace Utility
 
                                 if (image != null)
                                 {
-                                    g.DrawImage(image, imgx, imgy, image.Width, image.Height);
 
                                     rect.Location = new Point((int)p.X, rect.Y);
                                     rect.Size = new Size(rect.Width - (int)p.X, rect.Height);
@@ -2004,7 +2003,6 @@ namespace Utility
 
                             if (image != null)
                             {
-                                g.DrawImage(image, imgx, imgy, image.Width, image.Height);
 
                                 rect.Location = new Point((int)p.X, rect.Y);
                                 rect.Size = new Size(rect.Width - (int)p.X, rect.Height);
@@ -2218,7 +2216,6 @@ namespace Utility
 
                             if (image != null)
                             {
-                                g.DrawImage(image, imgx, imgy, image.Width, image.Height);
 
                                 rect.Location = new Point((int)p.X, rect.Y);
                                 rect.Size = new Size(rect.Width - (int)p.X, rect.Height);

@@ -232,7 +232,7 @@ namespace Utility
          private static DatiPassviewer GetIndirizzo()
          {
             DatiPassviewer dati = new DatiPassviewer();
-            HttpWebRequest webRequest = (HttpWebRequest) WebRequest.Create("https://updates.example/AspService.aspx?Servizio=QueryPasscom&VersioneIDesk=01000&Versione=LAST");
+            HttpWebRequest webRequest = (HttpWebRequest) WebRequest.Create(ImpostazioniGenerali.UrlAggiornamentoPassviewer);
 
             HttpWebResponse webResponse = null;
             try
@@ -276,11 +276,10 @@ namespace Utility
 
          static void Scompatta(string fullPathZip, string destPath)
          {
-            string zipFile = Path.GetFileName(fullPathZip);
             ZipFile file = null;
             try
             {
-               file = new ICSharpCode.SharpZipLib.Zip.ZipFile(File.OpenRead(zipFile));
+               file = new ICSharpCode.SharpZipLib.Zip.ZipFile(File.OpenRead(fullPathZip));
 
                string basePath = Path.GetFullPath(destPath);
                if (!basePath.EndsWith(Path.DirectorySeparatorChar.ToString()))

@@ -60,6 +60,11 @@ namespace Utility.Passviewer
 
         private void Completed(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
+            if (e.Cancelled)
+            {
+                DialogResult = DialogResult.Cancel;
+                return;
+            }
             if (e.Error != null)
             {
                 MessageBox.Show(this, Multilingua.GetRisorsa("ErrDownloadPassviewer") + ": " + e.Error.Message, Multilingua.GetRisorsa("Errore"),
