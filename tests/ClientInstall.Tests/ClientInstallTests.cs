@@ -77,7 +77,7 @@ namespace ClientInstall.Tests
                     return;
                 fatto = true;
                 C1FlexGrid griglia = Trova<C1FlexGrid>(f, "c1FlexGrid1");
-                Aggiungi(f, "Sede", "192.168.1.10", "8085");
+                Aggiungi(f, "Sede", "127.0.0.2", "8085");
                 Aggiungi(f, "Magazzino", "10.0.0.5", "7600");
                 Aggiungi(f, "Prova", "1.2.3.4", "9000");
                 // refused with a message: a name already there, a port that is not a number
@@ -97,14 +97,14 @@ namespace ClientInstall.Tests
 
             XElement radice = XElement.Load(Path.Combine(Cartella, "Remoting.config"));
             Assert.Equal("True", (string)radice.Attribute("IsAttivaLoginBiometrico"));
-            Assert.Equal(new[] { "Magazzino|0|gtcp://10.0.0.5:7600/BrokerFacade", "Sede|1|gtcp://192.168.1.10:8085/BrokerFacade" },
+            Assert.Equal(new[] { "Magazzino|0|gtcp://10.0.0.5:7600/BrokerFacade", "Sede|1|gtcp://127.0.0.2:8085/BrokerFacade" },
                 radice.Elements("Canale").Select(c => c.Attribute("nome").Value + "|" + c.Attribute("ordine").Value + "|" + c.Attribute("url").Value));
 
             // Start.exe reads the same file from its folder: LettoreServer.Main below, run from this folder
             Process start = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Bin, "ClientInstall.Tests.exe") + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
             string letti = start.StandardOutput.ReadToEnd();
             start.WaitForExit();
-            Assert.Equal("Magazzino gtcp://10.0.0.5:7600/BrokerFacade\nSede gtcp://192.168.1.10:8085/BrokerFacade\n", letti);
+            Assert.Equal("Magazzino gtcp://10.0.0.5:7600/BrokerFacade\nSede gtcp://127.0.0.2:8085/BrokerFacade\n", letti);
 
             // reopening shows what was saved
             using (FormInstall finestra = new FormInstall(false, true, false, false, "it"))
@@ -112,7 +112,7 @@ namespace ClientInstall.Tests
                 finestra.Show();
                 Application.DoEvents();
                 C1FlexGrid griglia = Trova<C1FlexGrid>(finestra, "c1FlexGrid1");
-                Assert.Equal(new object[] { "Magazzino", "10.0.0.5", FormInstall.TipoCanale.gtcp, 7600, "Sede", "192.168.1.10", FormInstall.TipoCanale.gtcp, 8085 },
+                Assert.Equal(new object[] { "Magazzino", "10.0.0.5", FormInstall.TipoCanale.gtcp, 7600, "Sede", "127.0.0.2", FormInstall.TipoCanale.gtcp, 8085 },
                     Enumerable.Range(1, griglia.Rows.Count - 1).SelectMany(r => new[] { "Nome", "Indirizzo", "Canale", "Porta" }.Select(c => griglia[r, c])));
                 Assert.True(finestra.IsLoginBiometrico);
                 finestra.Close();

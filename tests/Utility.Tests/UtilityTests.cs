@@ -43,7 +43,7 @@ namespace Utility.Tests
             string file = Path.Combine(cartella, "Remoting.config");
             File.WriteAllText(file,
                 "<Canali>" +
-                "<Canale nome=\"Sede\" ordine=\"0\" url=\"tcp://192.168.1.10:8085/BrokerFacade\" live=\"False\" dominio=\"\" />" +
+                "<Canale nome=\"Sede\" ordine=\"0\" url=\"tcp://127.0.0.2:8085/BrokerFacade\" live=\"False\" dominio=\"\" />" +
                 "<Canale nome=\"Web\" ordine=\"1\" url=\"HTTP://server.locale:80/BrokerFacade\" />" +
                 "<Canale nome=\"Cloud\" ordine=\"2\" url=\"https://cloud.example/x\" live=\"True\" dominio=\"Cloud\" />" +
                 "</Canali>");
@@ -64,7 +64,7 @@ namespace Utility.Tests
 
                     C1FlexGrid griglia = Controlli(finestra).OfType<C1FlexGrid>().Single();
                     Assert.Equal(4, griglia.Rows.Count);
-                    Assert.Equal(new object[] { "Sede", "192.168.1.10", FormInstall.TipoCanale.tcp, 8085, false },
+                    Assert.Equal(new object[] { "Sede", "127.0.0.2", FormInstall.TipoCanale.tcp, 8085, false },
                         new[] { "Nome", "Indirizzo", "Canale", "Porta", "Live" }.Select(c => griglia[1, c]).ToArray());
                     Assert.Equal(FormInstall.TipoCanale.http, griglia[2, "canale"]);
                     Assert.Equal(new object[] { "https://cloud.example/x", 0, true, "Cloud" },
