@@ -3,6 +3,9 @@ using System.Linq;
 using evvovex;
 using Xunit;
 
+// Mono 6.8 crashes the test host now and then when test classes run in parallel
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Evvovex2.Tests
 {
     public class LinguaTests
