@@ -746,7 +746,7 @@ namespace evvovex
 							}
 							else if ( c == finale - 2 && lineaInFormatoCSV[c + 1] == NCSVRECORD[0] && lineaInFormatoCSV[c + 2] == NCSVRECORD[1] )
 							{
-								retVal.ListaValori.Add( (string)null );
+								retVal.ListaValori.Add( lineaInFormatoCSV.Substring( inizioValore, c - inizioValore + 1 ).FromCSVValue() );
 								c += 2;
 							}
 							else

@@ -24,6 +24,7 @@ namespace Evvovex2.Tests
                 "EntitaData", "CLIENTI", InizialeNomeFisico.maiuscola, null) } };
             var fui = new MetaFUI();
             MetaFUI.AddMetaFinestra(fui, MetaFUIFinestra.CreateMetaFinestra("ClienteFUI", "Vendite.ClienteFUI", "FinestraBase", "Cliente", "{0}", 0, "T_Cliente"));
+            MetaFUIFinestra.AddMetaRaggruppamento(fui.Finestra[0], MetaFUIRaggruppamento.CreateMetaRaggruppamento("Dati", 1, "0;0!100;20", 2));
 
             var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "evvovex2-" + Guid.NewGuid()));
             try
@@ -43,7 +44,9 @@ namespace Evvovex2.Tests
                     Assert.IsType(root.GetType(), letto);
                 }
                 Assert.Equal("CLIENTI", Xml.LeggiMetadatiFramework<MetaData>(new FileInfo(Path.Combine(dir.FullName, "MetaData.xml"))).Entita[0].Tabella.nomeTabella);
-                Assert.Equal("ClienteFUI", ((MetaFUI)Xml.LeggiMetadatiFramework(File.ReadAllText(Path.Combine(dir.FullName, "MetaFUI.xml")))).Finestra[0].nomeClasse);
+                var fuiLetto = (MetaFUI)Xml.LeggiMetadatiFramework(File.ReadAllText(Path.Combine(dir.FullName, "MetaFUI.xml")));
+                Assert.Equal("ClienteFUI", fuiLetto.Finestra[0].nomeClasse);
+                Assert.Equal(2, MetaFUI.GetMetaRaggruppamento(fuiLetto, "Dati").tipoAncoraggio);
                 Assert.Throws<InvalidOperationException>(() => Xml.LeggiMetadatiFramework<MetaFUI>(new FileInfo(Path.Combine(dir.FullName, "MetaData.xml"))));
             }
             finally { dir.Delete(true); }

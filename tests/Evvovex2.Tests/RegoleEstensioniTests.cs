@@ -81,6 +81,10 @@ namespace Evvovex2.Tests
             var errata = "a; b".FromCSVLineToValue();
             Assert.False(errata.EsportazioneCorretta);
             Assert.Equal(CSV.RegolaViolataCSV.InizioConSpazi, errata.RegolaViolata);
+            string separatore = CSV.NCSVRECORD;
+            CSV.NCSVRECORD = "\r\n";
+            try { Assert.Equal(new[] { "a", "b" }, "a;\"b\"\r\n".FromCSVLineToValue().ListaValori); }
+            finally { CSV.NCSVRECORD = separatore; }
         }
 
         [Fact]

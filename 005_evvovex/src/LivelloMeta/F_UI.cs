@@ -868,6 +868,7 @@ namespace evvovex.LivelloMeta {
             returnMeta.ordineAncoraggioSpecified = true;
             returnMeta.ordineAncoraggio = ordineAncoraggio;
             returnMeta.tipoAncoraggio = tipoAncoraggio;
+            returnMeta.tipoAncoraggioSpecified = true;
             return returnMeta;
         }
         
