@@ -168,7 +168,7 @@ namespace evvovex
 
         public override String ToString()
         {
-            return String.Format("Data Source={0}{1};Version=3;foreign keys=true;journal_mode=WAL;synchronous=NORMAL;cache_size = -8000;Pooling=True;Max Pool Size=100;",
+            return String.Format("Data Source={0}\\{1};Version=3;foreign keys=true;journal_mode=WAL;synchronous=NORMAL;cache_size = -8000;Pooling=True;Max Pool Size=100;",
                 ImpostazioniApplicazione.CartellaInstallazione, this.NomeFile);
         }
 

@@ -1143,7 +1143,7 @@ public abstract class Utility
 
         const int numeroSubtraction = 55;
         iban = iban.ToUpper();
-        if (!Regex.IsMatch(iban, "^[A-Z0-9]"))
+        if (!Regex.IsMatch(iban, "^[A-Z0-9 ]+$"))
         {
             return false;
         }
@@ -1363,7 +1363,7 @@ public abstract class Utility
 
     public static string DateTimeToString(DateTime data, string filtro)
     {
-        filtro = filtro.Replace(":", ".").Replace("dddd", "gggg").Replace("ddd", "ggg").Replace("dd", data.Day.ToString("00")).Replace("d", data.Day.ToString("0")).Replace("MM", data.Month.ToString("00")).Replace("M", data.Month.ToString("0")).Replace("yyyy", data.Year.ToString("0000")).Replace("yy", data.Year.ToString("00")).Replace("HH", data.Hour.ToString("00")).Replace("H", data.Hour.ToString("0")).Replace("mm", data.Minute.ToString("00")).Replace("m", data.Minute.ToString("0")).Replace("ss", data.Second.ToString("00")).Replace("s", data.Second.ToString("0"));
+        filtro = filtro.Replace(":", ".").Replace("dddd", "gggg").Replace("ddd", "ggg").Replace("dd", data.Day.ToString("00")).Replace("d", data.Day.ToString("0")).Replace("MM", data.Month.ToString("00")).Replace("M", data.Month.ToString("0")).Replace("yyyy", data.Year.ToString("0000")).Replace("yy", (data.Year % 100).ToString("00")).Replace("HH", data.Hour.ToString("00")).Replace("H", data.Hour.ToString("0")).Replace("mm", data.Minute.ToString("00")).Replace("m", data.Minute.ToString("0")).Replace("ss", data.Second.ToString("00")).Replace("s", data.Second.ToString("0"));
         filtro = filtro.Replace("gggg", data.ToString("dddd"));
         filtro = filtro.Replace("ggg", data.ToString("ddd"));
         return filtro;

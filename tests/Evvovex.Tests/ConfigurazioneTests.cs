@@ -23,6 +23,7 @@ namespace Evvovex.Tests
             Assert.Equal(LivelloCriptazione.Alta, ImpostazioniApplicazione.CanaleRemoto.criptazioneInternet);
             Assert.False(ImpostazioniApplicazione.CanaleRemoto.compressioneIntranet);
             Assert.IsType<InfoConnessioneSQLite>(ImpostazioniApplicazione.DBAttivo);
+            Assert.StartsWith(@"Data Source=.\esempio.db;", ImpostazioniApplicazione.DBAttivo.ToString());
             Assert.Null(ImpostazioniApplicazione.WebProxy);
 
             string originale = File.ReadAllText(path);

@@ -1,3 +1,4 @@
+using System;
 using evvovex;
 using Xunit;
 
@@ -30,6 +31,8 @@ namespace Evvovex.Tests
             Assert.True(Utility.ControllaChecksumIban("IT60 X054 2811 1010 0000 0123 456"));
             Assert.False(Utility.ControllaChecksumIban("IT60X0542811101000000123457"));
             Assert.False(Utility.ControllaChecksumIban(""));
+            Assert.False(Utility.ControllaChecksumIban("IT60-X054-2811-1010-0000-0123-456"));
+            Assert.Equal("5/3/24", Utility.DateTimeToString(new DateTime(2024, 3, 5), "d/M/yy"));
             Assert.True(Utility.ControllaPartitaIva("12345678903"));
             Assert.False(Utility.ControllaPartitaIva("12345678901"));
             Assert.False(Utility.ControllaPartitaIva("1234567890A"));

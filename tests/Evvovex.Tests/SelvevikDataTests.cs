@@ -62,6 +62,9 @@ namespace Evvovex.Tests
             var vista = new SelvevikDataView(dt, "Prezzo < 2", "Descrizione desc", DataViewRowState.CurrentRows);
             Assert.Equal(1, vista.Count);
             Assert.Equal("caffè", vista.ToTable().Rows[0]["Descrizione"]);
+            var copiaConChiave = Articoli().Copy();
+            Assert.Equal("visto", copiaConChiave.Rows.Find(2)["Descrizione"]);
+            Assert.Single(copiaConChiave.Select("XOID = 2"));
 
             dt.AcceptChanges();
             Assert.Equal(2, dt.Rows.Count);
@@ -102,6 +105,8 @@ namespace Evvovex.Tests
             dt.Rows[0]["Prezzo"] = 3m;
             Assert.Equal(1, vista.Count);
             Assert.Equal("cornetto", vista[0].Row["Descrizione"]);
+            dt.Rows[1].Delete();
+            Assert.Equal(0, vista.Count);
         }
 
         [Fact]

@@ -164,6 +164,8 @@ namespace evvovex.SelvevikData
             {
                 OriginalRowState = RowState;
                 RowState = DataRowState.Deleted;
+                if (Table != null)
+                    Table.Rows.LastEdit = DateTime.Now;
             }
         }
 

@@ -176,6 +176,7 @@ namespace evvovex.SelvevikData {
 			mPrimaryKeyDC = indexDC;
 			if (mPrimaryKeyDC != null) {
 				mPrimaryKeyIndex = new Dictionary<int, int>();
+				RebuildIndex();
 			} else {
 				mPrimaryKeyIndex = null;
 			}
