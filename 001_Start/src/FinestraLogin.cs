@@ -36,15 +36,11 @@ namespace Start
 
         private List<CanaleRemoto> mListaServer;
         private bool mOpzioniConnessione;
-        private bool mIsShortLogin;
-        private byte[] mTokenLogin;
 
         public FinestraLogin(List<CanaleRemoto> listaServer, bool opzioniConnessione, bool isShortLogin, byte[] tokenLogin)
         {
             mListaServer = listaServer;
             mOpzioniConnessione = opzioniConnessione;
-            mIsShortLogin = isShortLogin;
-            mTokenLogin = tokenLogin;
             InitializeComponent();
             CaricaServer();
             LeggiOpzioniLogin();

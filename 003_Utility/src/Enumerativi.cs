@@ -33,37 +33,29 @@ namespace Utility
     /// <summary>Dimensione dell'interfaccia (nodo StileInterfaccia di ClientSettings.xml).</summary>
     public enum EnumStileInterfaccia
     {
-        Normale = 0,
-        Medio = 1,
-        TouchScreen = 2
     }
 
     /// <summary>Lato dello schermo del control panel (nodo PosizioneCP).</summary>
     public enum Posizione
     {
-        Sinistra = 0,
-        Destra = 1
+        Sinistra = 0
     }
 
     /// <summary>Destinazione dell'esportazione in Excel (nodo OpzioneExcel).</summary>
     public enum OpzioneExcel
     {
-        ChiediNomeFile = 0,
-        SalvaInCartella = 1
     }
 
     /// <summary>Formato del file esportato (nodo TipoFileExcel).</summary>
     public enum TipoFileExcel
     {
-        Excel2003 = 0,
-        Excel2007 = 1
+        Excel2003 = 0
     }
 
     /// <summary>Nodi mostrati dal navigatore (nodo FiltroNavigatore).</summary>
     public enum TipoFiltroNodiNavigatore
     {
-        Tutti = 0,
-        Preferiti = 1
+        Tutti = 0
     }
 
     /// <summary>Modelli di lettore barcode seriale (salvati per nome).</summary>
@@ -81,20 +73,17 @@ namespace Utility
     /// <summary>Tastiera a video usata dal client.</summary>
     public enum EnumTipoTastiera
     {
-        Normale = 0,
-        Touch = 1
+        Normale = 0
     }
 
     /// <summary>Azione interna che un controllo chiede all'applicazione (RichiestaInternaEventArgs).</summary>
     public enum RichiestaInternaApplicazione
     {
-        Nessuna = 0
     }
 
     /// <summary>Disposizione di una finestra di lavoro (ProprietaFinestra).</summary>
     public enum DisposizioneFinestra
     {
-        Nessuna = 0
     }
 
     /// <summary>Immagini che Risorse.GetRisorsaImg sa fornire.</summary>

@@ -7,8 +7,6 @@ namespace evvovex
     /// </summary>
     public class CanaleRemoto
     {
-        // Vero se il canale non e' descritto nel file di configurazione
-        public readonly bool isDefault;
         public int porta;
         public TipoCanale tipo;
         public bool debug;
@@ -19,7 +17,6 @@ namespace evvovex
 
         public CanaleRemoto(bool isDefault)
         {
-            this.isDefault = isDefault;
         }
     }
 

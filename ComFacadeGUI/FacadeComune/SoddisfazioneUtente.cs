@@ -8,8 +8,5 @@ namespace ComFacadeGUI.FacadeComune
     [Serializable]
     public enum SoddisfazioneUtente
     {
-        Nessuna = 0,
-        Soddisfatto = 1,
-        NonSoddisfatto = 2
     }
 }

@@ -8,8 +8,5 @@ namespace ComFacadeGUI.FacadeComune
     [Serializable]
     public enum TipoCasellaContesto
     {
-        Nessuna = 0,
-        Navigatore = 1,
-        FinestraLavoro = 2
     }
 }

@@ -11,7 +11,7 @@ namespace C1.Win.C1FlexGrid
 {
     public enum AllowDraggingEnum { None, Columns, Rows, Both }
     public enum AllowResizingEnum { None, Columns, Rows, Both }
-    public enum SelectionModeEnum { Default, Cell, CellRange, Row, RowRange, Column, ColumnRange, ListBox }
+    public enum SelectionModeEnum { Row }
 
     public class RowColEventArgs : EventArgs
     {
@@ -44,8 +44,6 @@ namespace C1.Win.C1FlexGrid
         internal readonly List<Column> Colonne = new List<Column>();
         internal ColumnCollection(C1FlexGrid griglia) { mGriglia = griglia; }
 
-        public int Count { get { return Colonne.Count; } }
-        public Column this[int indice] { get { return Colonne[indice]; } }
         public Column this[string nome]
         {
             get { return Colonne.Find(c => string.Equals(c.Name, nome, StringComparison.OrdinalIgnoreCase)); }
@@ -59,7 +57,6 @@ namespace C1.Win.C1FlexGrid
         private readonly int mIndice;
         internal Row(C1FlexGrid griglia, int indice) { mGriglia = griglia; mIndice = indice; }
 
-        public int Index { get { return mIndice; } }
         public object this[string colonna]
         {
             get { return mGriglia[mIndice, colonna]; }
@@ -137,7 +134,7 @@ namespace C1.Win.C1FlexGrid
             };
             Vista.CellFormatting += (s, e) =>
             {
-                IDictionary mappa = mCols[e.ColumnIndex].DataMap;
+                IDictionary mappa = mCols.Colonne[e.ColumnIndex].DataMap;
                 if (mappa != null && e.Value != null && mappa.Contains(e.Value))
                 {
                     e.Value = mappa[e.Value];
@@ -162,8 +159,7 @@ namespace C1.Win.C1FlexGrid
         }
         public SelectionModeEnum SelectionMode
         {
-            get { return Vista.SelectionMode == DataGridViewSelectionMode.FullRowSelect ? SelectionModeEnum.Row : SelectionModeEnum.Cell; }
-            set { Vista.SelectionMode = value == SelectionModeEnum.Row || value == SelectionModeEnum.RowRange || value == SelectionModeEnum.ListBox ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.CellSelect; }
+            set { Vista.SelectionMode = DataGridViewSelectionMode.FullRowSelect; }
         }
         /// <summary>Cell styles are not reproduced by this stand-in: the text is only kept.</summary>
         public string StyleInfo { get; set; }
@@ -249,12 +245,11 @@ namespace C1.Win.C1FlexGrid
         }
 
         /// <summary>Adds a data row, filling the columns in order with the given values.</summary>
-        public Row AddItem(object[] valori)
+        public void AddItem(object[] valori)
         {
             int indice = Vista.Rows.Add();
             for (int i = 0; i < valori.Length && i < Vista.Columns.Count; i++)
                 Vista.Rows[indice].Cells[i].Value = valori[i];
-            return mRows[indice + mRows.Fixed];
         }
 
         public void RemoveItem(int riga)

@@ -1,5 +1,5 @@
 // Stand-in di un server SMTP per Utility.InvioEmail di evvovex.dll: ascolta solo su 127.0.0.1,
-// porta dal primo argomento (default 25, quella che SmtpClient usa senza configurazione), accetta HELO/EHLO, MAIL FROM, RCPT TO, DATA, RSET, NOOP, QUIT
+// porta dal primo argomento (default 25, quella che SmtpClient usa senza configurazione), accetta HELO/EHLO, MAIL FROM, RCPT TO, DATA, QUIT
 // (senza autenticazione né TLS) e salva ogni messaggio ricevuto come file .eml nella cartella del
 // secondo argomento (default Posta accanto al programma).
 using System;
@@ -78,12 +78,6 @@ namespace Smtp {
                         File.WriteAllText(nome, "X-Mittente: " + mittente + "\r\nX-Destinatari: " + string.Join(",", destinatari) + "\r\n" + testo);
                         mittente = null;
                         w.WriteLine("250 OK messaggio salvato");
-                    } else if (comando == "RSET") {
-                        mittente = null;
-                        destinatari.Clear();
-                        w.WriteLine("250 OK");
-                    } else if (comando == "NOOP") {
-                        w.WriteLine("250 OK");
                     } else if (comando == "QUIT") {
                         w.WriteLine("221 Arrivederci");
                         return;

@@ -34,9 +34,6 @@ namespace WebServer
     /// <summary>The JSON reply a service sends back.</summary>
     public class WebMessage
     {
-        public bool Esito { get; set; } = true;
-        public string Messaggio { get; set; } = string.Empty;
-
         public byte[] Serialize()
         {
             return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(this));

@@ -196,7 +196,7 @@ namespace ClientInstall.Tests
                 Application.DoEvents();
                 C1FlexGrid griglia = Trova<C1FlexGrid>(finestra, "c1FlexGrid1");
                 Esegui(() => typeof(FormInstall).GetMethod("c1FlexGrid1_CellButtonClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(finestra, new object[] { griglia, new RowColEventArgs(1, griglia.Cols.Count - 1) }), f =>
+                    .Invoke(finestra, new object[] { griglia, new RowColEventArgs(1, 10) /* the Mexal column */ }), f =>
                 {
                     if (!(f is FormParametriMexal mexal) || ok != null)
                         return;

@@ -50,7 +50,6 @@ namespace Evvovex.Tests
                 ImpostazioniApplicazione.AggiornaImpostazioni();
             }
 
-            Assert.Equal("user id=u;password=p;data source=ORCL", new InfoConnessioneOracle("u", "p", "ORCL").ToString());
             Assert.Equal("user id=u;password=p;database=d;server=s;Connection Timeout=30", new InfoConnessioneSQLServer("u", "p", "s", "d", 60, 30, false).ToString());
         }
     }

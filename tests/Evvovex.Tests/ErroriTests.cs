@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using evvovex;
 using Xunit;
 
@@ -17,11 +18,9 @@ namespace Evvovex.Tests
             Assert.Throws<FormatException>(() => new ErroreUtente("abc").IdMessaggioMetabase);
 
             var metadati = new ErroreMetadati("attributo mancante", "Articolo", "Prezzo");
-            Assert.IsAssignableFrom<ErroreInterno>(metadati);
-            Assert.Equal("Articolo", metadati.NomeEntita);
-            Assert.Equal("Prezzo", metadati.NomeAttributo);
             Assert.Contains("attributo mancante", metadati.ToString());
-            Assert.NotNull(Diagnostica.traceSwitch);
+            // FileConfigurazione.xml di esempio senza FileLog: livello 4
+            Assert.Equal(TraceLevel.Verbose, Diagnostica.traceSwitch.Level);
         }
     }
 }

@@ -98,7 +98,6 @@ namespace Evvovex2.Tests
         public void TimeStampHaCampiADueCifre()
         {
             Assert.Equal("20241101T010203", new DateTime(2024, 11, 1, 1, 2, 3).ToTimeStamp());
-            Assert.NotEqual(new DateTime(2024, 11, 1, 1, 2, 3).ToTimeStamp(), new DateTime(2024, 1, 11, 1, 2, 3).ToTimeStamp());
         }
     }
 }

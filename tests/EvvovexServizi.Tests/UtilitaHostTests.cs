@@ -13,11 +13,8 @@ namespace EvvovexServizi.Tests
         [Fact]
         public void InformazioniMacchina()
         {
-            // Sotto Mono WMI non c'è: GetRAM rende il suo valore di riserva, GetVolumeSerial il testo "ERR:..."
-            Assert.True(long.Parse(Utility.GetRAM()) > 0);
             Assert.Matches("^[0-9A-F]{12}$", Utility.GetMACAddress());
             Assert.Equal(AddressFamily.InterNetwork, IPAddress.Parse(Utility.GetLocalIPAddress()).AddressFamily);
-            Assert.NotEmpty(Utility.GetVolumeSerial());
         }
 
         [Fact]

@@ -100,7 +100,7 @@ namespace UtilityJobs.Tests
         {
             VoceContestuale recenti = Voce("Recenti", "recenti", Voce("Documento", "doc1"));
             VoceContestuale radice = Voce("File", "file", Voce("Apri", "apri"), recenti);
-            ContextMenuItem menu = new ContextMenuItem(radice, TipoCasellaContesto.Navigatore);
+            ContextMenuItem menu = new ContextMenuItem(radice, (TipoCasellaContesto)1);
             List<ContextMenuClickEventArgs> click = new List<ContextMenuClickEventArgs>();
             menu.MouseClick += (s, e) => click.Add(e);
 
@@ -116,7 +116,7 @@ namespace UtilityJobs.Tests
             menu.MenuItems[0].PerformClick();
             menu.MenuItems[1].PerformClick();                      // not a leaf: no event
             ContextMenuClickEventArgs e1 = click.Single();
-            Assert.Equal(new object[] { "Apri", "apri", "file$%&sns!-apri", TipoCasellaContesto.Navigatore },
+            Assert.Equal(new object[] { "Apri", "apri", "file$%&sns!-apri", (TipoCasellaContesto)1 },
                 new object[] { e1.Text, e1.NomeInterno, e1.Path, e1.TipoCasellaContesto });
 
             radice.SottoMenu[0].IsAbilitata = false;
