@@ -476,6 +476,7 @@ namespace Utility
 			using (GraphicsPath Path = new GraphicsPath())
 			{
 				Path.AddLines(points);
+				Path.CloseFigure();
 				Region = new Region(Path);
 			}
 

@@ -76,7 +76,7 @@ namespace Utility
         {
             if (!CaricaOpzioniUtente())
                 StileInterfaccia = ImpostazioniGenerali.StileInterfacciaDefault;
-            if (File.Exists(mNomeFileXmlMappaCaratteri))
+            if (File.Exists(Path.Combine(Application.StartupPath, mNomeFileXmlMappaCaratteri)))
             {
                 CaricaMappaCaratteri(mNomeFileXmlMappaCaratteri);
             }
@@ -723,7 +723,7 @@ namespace Utility
             set
             {
                 mRimappaTastiera = value;
-                if (value && File.Exists(mNomeFileXmlMappaCaratteri))
+                if (value && File.Exists(Path.Combine(Application.StartupPath, mNomeFileXmlMappaCaratteri)))
                 {
                     CaricaMappaCaratteri(mNomeFileXmlMappaCaratteri);
                 }

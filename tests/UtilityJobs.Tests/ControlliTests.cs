@@ -28,12 +28,11 @@ namespace UtilityJobs.Tests
                 lista.Click += delegate { eventi.Add("lista"); };
                 lista.ClickListaDiscesa += delegate { eventi.Add("discesa"); };
                 f.Controls.AddRange(new Control[] { normale, lista, spento });
-                // Mono's X11 driver shows nothing inside Bottone's corner-cut polygon Region (Windows
-                // clips to it); without it the buttons are seen as they paint.
-                foreach (Control b in f.Controls) b.Region = null;
                 f.Show();
                 Application.DoEvents();
                 Pilota.Foto("Bottone");
+                foreach (Control b in f.Controls)
+                    Assert.True(PixelDipinti(b) > 100, b.Text);     // painted inside its corner-cut Region
 
                 Cursor.Position = normale.PointToScreen(new Point(50, 20));
                 normale.PerformClick();
@@ -181,6 +180,21 @@ namespace UtilityJobs.Tests
                     for (int y = 0; y < b.Height; y++)
                         if (b.GetPixel(x, y).ToArgb() == Color.Red.ToArgb()) rossi++;
                 return rossi;
+            }
+        }
+
+        /// <summary>Pixels on screen, inside c, that differ from its parent's background.</summary>
+        private static int PixelDipinti(Control c)
+        {
+            using (Bitmap b = new Bitmap(c.Width, c.Height))
+            {
+                using (Graphics g = Graphics.FromImage(b))
+                    g.CopyFromScreen(c.PointToScreen(Point.Empty), Point.Empty, c.Size);
+                int dipinti = 0;
+                for (int x = 0; x < b.Width; x++)
+                    for (int y = 0; y < b.Height; y++)
+                        if (b.GetPixel(x, y).ToArgb() != c.Parent.BackColor.ToArgb()) dipinti++;
+                return dipinti;
             }
         }
 

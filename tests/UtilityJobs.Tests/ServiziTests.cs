@@ -28,6 +28,8 @@ namespace UtilityJobs.Tests
             File.Delete(file);
             File.WriteAllText(Path.Combine(Application.StartupPath, "XMLMappaCaratteri.xml"),
                 "<Mappa><Map carattereOld=\"0x41\" carattereNew=\"0x5A\" /><Map carattereOld=\"b\" carattereNew=\"c\" /></Mappa>");
+            // the map beside the program is found whatever the working folder
+            Environment.CurrentDirectory = Path.GetTempPath();
 
             OpzioniClient opzioni = OpzioniClient.GetOpzioni();        // first use: the file comes from the embedded default
             XmlDocument creato = new XmlDocument();
@@ -43,6 +45,9 @@ namespace UtilityJobs.Tests
             opzioni.PrefissoStringhe = "§";
             Assert.Equal("xA" + "ZcZ", opzioni.GetStringaModificata("xA§AbA"));   // mapped after the prefix only
             Assert.Equal("AbA", opzioni.GetStringaModificata("AbA"));
+            File.WriteAllText(Path.Combine(Application.StartupPath, "XMLMappaCaratteri.xml"), "<Mappa><Map carattereOld=\"A\" carattereNew=\"Y\" /></Mappa>");
+            opzioni.RimappaTastiera = true;                                       // reloads the map
+            Assert.Equal("xAYbY", opzioni.GetStringaModificata("xA§AbA"));
         }
 
         [Fact]
