@@ -266,6 +266,10 @@ namespace ClientInstall
         private static void VisualizzaFormInstall(string productName, bool visualizzaLive, bool isVisualizzaMexal)
         {
             bool isVisualizzaVediTuttiCanali = false;
+            // l'host dell'installer parte dalla sua cartella: dipendenze di Utility e tema si prendono da quella di questo assembly
+            string cartella = Path.GetDirectoryName(typeof(InstallerClient).Assembly.Location);
+            AppDomain.CurrentDomain.AssemblyResolve += (s, e) => File.Exists(Path.Combine(cartella, new AssemblyName(e.Name).Name + ".dll")) ? Assembly.LoadFrom(Path.Combine(cartella, new AssemblyName(e.Name).Name + ".dll")) : null;
+            Utility.Tema.CreaECaricaTema(new FileInfo(Path.Combine(cartella, "TemiClient.xml")), "Classico");
             Utility.FormInstall formInstall = new Utility.FormInstall(true, isVisualizzaVediTuttiCanali, new object[] { visualizzaLive, isVisualizzaMexal });
 
             if (!string.IsNullOrEmpty(productName))

@@ -126,32 +126,31 @@ namespace ClientInstall.Tests
             CopiaProgramma();
             Func<string[], int> installUtil = a => (int)typeof(InstallUtil.InstallUtil).GetMethod("Main").Invoke(null, new object[] { a });
 
-            // without the server's parameters: FormInstall in setup mode (it saves beside Utility.dll), then the antivirus notice
-            string titolo = null, avviso = null;
-            int esito = 0;
-            Esegui(() => esito = installUtil(new[] { Path.Combine(Programma, "ClientInstall.exe") }), f =>
+            // without the server's parameters, as the README runs it: the host from a folder of its own (Uninstall deletes
+            // it with the program's), with no TemiClient.xml or redirects; FormInstall in setup mode, Annulla stops the
+            // install, Fine saves in the program folder
+            string host = Path.Combine(Programma, "Host");
+            Directory.CreateDirectory(host);
+            foreach (string file in new[] { "InstallUtil.exe", "ClientInstall.Tests.exe", "xunit.core.dll" })
+                File.Copy(Path.Combine(Bin, file), Path.Combine(host, file), true);
+            string errori = null;
+            Func<string, string> setup = bottone =>
             {
-                if (f is FormInstall && titolo == null)
-                {
-                    titolo = f.Text;
-                    Assert.False(f.ControlBox);
-                    Assert.True(Trova<Button>(f, "BAnnulla").Visible);
-                    Aggiungi(f, "Sede", "127.0.0.1", "7600");
-                    Clicca(f, "BFine");
-                }
-                else if (f.GetType() == typeof(Form))
-                {
-                    avviso = f.Text;
-                    f.Close();
-                }
-            });
-            Assert.Equal(0, esito);
-            Assert.Equal(Multilingua.GetRisorsa("SetupClient"), titolo);
-            Assert.Equal("ATTENZIONE", avviso);
-            Assert.Contains("gtcp://127.0.0.1:7600/BrokerFacade", File.ReadAllText(Path.Combine(Cartella, "Remoting.config")));
+                Process processo = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(host, "ClientInstall.Tests.exe") + "\" " + bottone + " \"" + Path.Combine(Programma, "ClientInstall.exe") + "\"") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+                string uscita = processo.StandardOutput.ReadToEnd();
+                errori = processo.StandardError.ReadToEnd();
+                processo.WaitForExit();
+                return uscita + processo.ExitCode;
+            };
+            string attenzione = Multilingua.GetRisorsa("Attenzione"), titolo = Multilingua.GetRisorsa("SetupClient");
+            Assert.Equal(string.Join("\n", attenzione, titolo, attenzione, "1"), setup("BAnnulla"));
+            Assert.Contains(Multilingua.GetRisorsa("InstallazioneInterrotta"), errori);
+            Assert.Equal(string.Join("\n", attenzione, titolo, "ATTENZIONE", "Installazione completata", "0"), setup("BFine"));
+            Assert.Contains("gtcp://127.0.0.1:7600/BrokerFacade", File.ReadAllText(remoting));
 
             // with them: Remoting.config and Start.exe.config in the program folder
             mMessaggi.Clear();
+            int esito = 0;
             Esegui(() => esito = installUtil(new[] { "/IndirizzoSrv=127.0.0.1", "/PortaSrv=7600", "/UtenteDefault=mario", "/AttivaLoginTessera=true", Path.Combine(Programma, "ClientInstall.exe") }), f => { });
             Assert.Equal(0, esito);
             // the only message: the folder's permissions cannot be set on this platform
@@ -297,15 +296,61 @@ namespace ClientInstall.Tests
         }
     }
 
-    /// <summary>Run as a program: writes the servers that Start.LeggiServer reads from the program's folder.</summary>
+    /// <summary>Run as a program: writes the servers that Start.LeggiServer reads from the program's folder (with arguments: HostInstallUtil).</summary>
     public static class LettoreServer
     {
-        private static void Main()
+        private static int Main(string[] argomenti)
+        {
+            // Start.exe is not beside HostInstallUtil: Mono loads what a method names when it compiles it
+            return argomenti.Length > 0 ? HostInstallUtil.Esegui(argomenti) : Leggi();
+        }
+
+        private static int Leggi()
         {
             var server = new List<global::Start.Configurazione.CanaleRemoto>();
             typeof(global::Start.Start).GetMethod("LeggiServer", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { server, null, null });
             foreach (var canale in server)
                 Console.Write(canale.Nome + " " + canale.Url + "\n");
+            return 0;
+        }
+    }
+
+    /// <summary>
+    /// Run beside InstallUtil.exe as its host: a timer writes each window's title, answers Yes (or OK) to the others and in
+    /// FormInstall adds a server and presses argomenti[0]; InstallUtil gets the rest. It names no type of Utility, which
+    /// only the installer may find.
+    /// </summary>
+    public static class HostInstallUtil
+    {
+        public static int Esegui(string[] argomenti)
+        {
+            HashSet<Form> visti = new HashSet<Form>();
+            Stopwatch tempo = Stopwatch.StartNew();
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                // a window that never closes fails the test instead of hanging it
+                if (tempo.Elapsed.TotalSeconds > 60)
+                    Environment.Exit(2);
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && visti.Add(f)).ToList())
+                {
+                    Console.Write(f.Text + "\n");
+                    if (f.GetType().Name != "FormInstall")
+                        f.DialogResult = DialogResult.Yes;
+                    else
+                        // posted: Annulla asks in a modal box, and Mono raises no Tick while this handler runs
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            f.Controls.Find("TBNome", true)[0].Text = "Sede";
+                            f.Controls.Find("TBIndirizzo", true)[0].Text = "127.0.0.1";
+                            f.Controls.Find("TBPorta", true)[0].Text = "7600";
+                            ((Button)f.Controls.Find("BAggiungi", true)[0]).PerformClick();
+                            ((Button)f.Controls.Find(argomenti[0], true)[0]).PerformClick();
+                        }));
+                }
+            };
+            timer.Start();
+            return InstallUtil.InstallUtil.Main(argomenti.Skip(1).ToArray());
         }
     }
 }
