@@ -268,7 +268,11 @@ namespace ClientInstall
             bool isVisualizzaVediTuttiCanali = false;
             // l'host dell'installer parte dalla sua cartella: dipendenze di Utility e tema si prendono da quella di questo assembly
             string cartella = Path.GetDirectoryName(typeof(InstallerClient).Assembly.Location);
-            AppDomain.CurrentDomain.AssemblyResolve += (s, e) => File.Exists(Path.Combine(cartella, new AssemblyName(e.Name).Name + ".dll")) ? Assembly.LoadFrom(Path.Combine(cartella, new AssemblyName(e.Name).Name + ".dll")) : null;
+            AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
+            {
+                string dll = Path.Combine(cartella, new AssemblyName(e.Name).Name + ".dll");
+                return File.Exists(dll) ? Assembly.LoadFrom(dll) : null;
+            };
             Utility.Tema.CreaECaricaTema(new FileInfo(Path.Combine(cartella, "TemiClient.xml")), "Classico");
             Utility.FormInstall formInstall = new Utility.FormInstall(true, isVisualizzaVediTuttiCanali, new object[] { visualizzaLive, isVisualizzaMexal });
 

@@ -10,6 +10,7 @@ using System.Xml.Linq;
 using C1.Win.C1FlexGrid;
 using Utility;
 using Xunit;
+using static ClientInstall.Tests.Finestre;
 
 // Remoting.config and Start.exe.config beside Utility.dll are process-wide.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -219,35 +220,6 @@ namespace ClientInstall.Tests
                 Assert.Equal("segreta", Trova<C1FlexGrid>(finestra, "c1FlexGrid1")[1, "PasswordMxl"]);
         }
 
-        /// <summary>Types name, address and port and presses Aggiungi.</summary>
-        private static void Aggiungi(Form f, string nome, string indirizzo, string porta)
-        {
-            Trova<TextBox>(f, "TBNome").Text = nome;
-            Trova<TextBox>(f, "TBIndirizzo").Text = indirizzo;
-            Trova<TextBox>(f, "TBPorta").Text = porta;
-            Clicca(f, "BAggiungi");
-        }
-
-        private static void Clicca(Control padre, string nome)
-        {
-            ((IButtonControl)Trova<Control>(padre, nome)).PerformClick();
-        }
-
-        private static T Trova<T>(Control padre, string nome) where T : Control
-        {
-            return (T)Controlli(padre).SingleOrDefault(c => c.Name == nome) ?? throw new Exception(nome + " not in " + string.Join(",", Controlli(padre).Select(c => c.Name + ":" + c.GetType().Name)));
-        }
-
-        private static IEnumerable<Control> Controlli(Control padre)
-        {
-            foreach (Control c in padre.Controls)
-            {
-                yield return c;
-                foreach (Control figlio in Controlli(c))
-                    yield return figlio;
-            }
-        }
-
         /// <summary>
         /// Runs azione on this thread while a timer closes the message boxes and hands each other
         /// visible window to passo (one call at a time per window); after a minute it closes
@@ -296,6 +268,39 @@ namespace ClientInstall.Tests
         }
     }
 
+    /// <summary>Finds and drives the controls of a window by name; names no type of Utility.</summary>
+    internal static class Finestre
+    {
+        /// <summary>Types name, address and port and presses Aggiungi.</summary>
+        internal static void Aggiungi(Form f, string nome, string indirizzo, string porta)
+        {
+            Trova<TextBox>(f, "TBNome").Text = nome;
+            Trova<TextBox>(f, "TBIndirizzo").Text = indirizzo;
+            Trova<TextBox>(f, "TBPorta").Text = porta;
+            Clicca(f, "BAggiungi");
+        }
+
+        internal static void Clicca(Control padre, string nome)
+        {
+            ((IButtonControl)Trova<Control>(padre, nome)).PerformClick();
+        }
+
+        internal static T Trova<T>(Control padre, string nome) where T : Control
+        {
+            return (T)Controlli(padre).SingleOrDefault(c => c.Name == nome) ?? throw new Exception(nome + " not in " + string.Join(",", Controlli(padre).Select(c => c.Name + ":" + c.GetType().Name)));
+        }
+
+        internal static IEnumerable<Control> Controlli(Control padre)
+        {
+            foreach (Control c in padre.Controls)
+            {
+                yield return c;
+                foreach (Control figlio in Controlli(c))
+                    yield return figlio;
+            }
+        }
+    }
+
     /// <summary>Run as a program: writes the servers that Start.LeggiServer reads from the program's folder (with arguments: HostInstallUtil).</summary>
     public static class LettoreServer
     {
@@ -341,11 +346,8 @@ namespace ClientInstall.Tests
                         // posted: Annulla asks in a modal box, and Mono raises no Tick while this handler runs
                         f.BeginInvoke((Action)(() =>
                         {
-                            f.Controls.Find("TBNome", true)[0].Text = "Sede";
-                            f.Controls.Find("TBIndirizzo", true)[0].Text = "127.0.0.1";
-                            f.Controls.Find("TBPorta", true)[0].Text = "7600";
-                            ((Button)f.Controls.Find("BAggiungi", true)[0]).PerformClick();
-                            ((Button)f.Controls.Find(argomenti[0], true)[0]).PerformClick();
+                            Finestre.Aggiungi(f, "Sede", "127.0.0.1", "7600");
+                            Finestre.Clicca(f, argomenti[0]);
                         }));
                 }
             };
