@@ -17,7 +17,7 @@ namespace Start.Configurazione
             string pwMd5 = GetStringaMd5(password);
             
             string pw = Hash(password);
-            url = urlBase + "?Servizio=QueryLogin&Versione=" + VersioneQueryLogin + "&so=" + Uri.EscapeDataString("windows") + "&Login=" + utente + "&Password=" + pwMd5 + "&Dominio=" + dominio;
+            url = urlBase + "?Servizio=QueryLogin&Versione=" + VersioneQueryLogin + "&so=" + Uri.EscapeDataString("windows") + "&Login=" + Uri.EscapeDataString(utente) + "&Password=" + pwMd5 + "&Dominio=" + Uri.EscapeDataString(dominio);
 
             if (!url.StartsWith("https") && !url.StartsWith("http"))
             {
@@ -140,7 +140,7 @@ namespace Start.Configurazione
         {
             string ret = string.Empty;
 
-            url = url + "?Servizio=QueryDominio&Versione=" + Versione + "&Dominio=" + dominio;
+            url = url + "?Servizio=QueryDominio&Versione=" + Versione + "&Dominio=" + Uri.EscapeDataString(dominio);
             Log.Scrivi("GetIndirizzoServerFarm: " + url);
 
             string respons = GetResponseFromServer(url);
@@ -216,7 +216,7 @@ namespace Start.Configurazione
                 }
                 string url2 = urlBase;
                 string VersioneCreaToken = "1.0";
-                url2 = url2 + "?Servizio=CreaToken&Versione=" + VersioneCreaToken + "&IDCliente=" + canale.IDCliente + "&Login=" + utente + "&Password=" + PreDeskUtil.GetStringaMd5(password) +
+                url2 = url2 + "?Servizio=CreaToken&Versione=" + VersioneCreaToken + "&IDCliente=" + canale.IDCliente + "&Login=" + Uri.EscapeDataString(utente) + "&Password=" + PreDeskUtil.GetStringaMd5(password) +
                        "&IDUser=" + canale.IDUser + "&IDInstallazione=" + canale.IDInstallazione + "&szAzienda=&IDComando=0";
 
                 if (!url.StartsWith("https") && !url.StartsWith("http"))
@@ -226,7 +226,7 @@ namespace Start.Configurazione
 
                 Log.Scrivi("CreaToken: " + NascondiPassword(url2));
                 string response2 = GetResponseFromServer(url2);
-                Log.Scrivi("Response: " + response);
+                Log.Scrivi("Response: " + response2);
 
                 XmlDocument doc2 = new XmlDocument();
                 doc2.LoadXml(response2);
@@ -251,18 +251,21 @@ namespace Start.Configurazione
         {
             WebRequest request = WebRequest.Create(url);
             request.Credentials = CredentialCache.DefaultCredentials;
-            WebResponse response = request.GetResponse();
-            Console.WriteLine(((HttpWebResponse)response).StatusDescription);
-            Stream dataStream = response.GetResponseStream();
-            StreamReader reader = new StreamReader(dataStream);
+            using (WebResponse response = request.GetResponse())
+            {
+                Console.WriteLine(((HttpWebResponse)response).StatusDescription);
+                Stream dataStream = response.GetResponseStream();
+                using (StreamReader reader = new StreamReader(dataStream))
+                {
+                    string responseFromServer = reader.ReadToEnd();
+                    Console.WriteLine(responseFromServer);
 
-            string responseFromServer = reader.ReadToEnd();
-            Console.WriteLine(responseFromServer);
+                    reader.Close();
+                    response.Close();
 
-            reader.Close();
-            response.Close();
-
-            return responseFromServer;
+                    return responseFromServer;
+                }
+            }
         }
         #endregion
         #endregion
