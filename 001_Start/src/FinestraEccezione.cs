@@ -56,6 +56,7 @@ namespace Start {
 				f.ShowDialog(owner);
 			else
 				f.ShowDialog();
+			f.Dispose();
 		}
 		#region Stato
 		/// <summary>
@@ -83,6 +84,7 @@ namespace Start {
 			BDettagli.Text = Properties.Resources.DettagliApri;
 			BOk.Text = Properties.Resources.Ok;
 			linkNotificaEmail.Text = Properties.Resources.InviaEmailSupporto;
+			linkNotificaEmail.Visible = isNotificaEmail;
 			//imposto l'owner
 			if (owner != null)
 				this.Owner = owner;
@@ -128,6 +130,9 @@ namespace Start {
 			if( disposing ) {
 				if(components != null) {
 					components.Dispose();
+				}
+				if(this.PBImmagine != null && this.PBImmagine.Image != null) {
+					this.PBImmagine.Image.Dispose();
 				}
 			}
 			base.Dispose( disposing );
@@ -265,15 +270,15 @@ namespace Start {
 		}
 
 		/// <summary>
-		/// The subject is the message text, and the body is the TestoEmailSupporto resource
-		/// formatted with the message as {0} and the details as {1}. Both have &amp; replaced by
-		/// AND so they cannot split the body parameter.
+		/// The subject is the message text, escaped for the URI, and the body is the TestoEmailSupporto
+		/// resource formatted with the message as {0} and the details as {1}. Both of these have &amp;
+		/// replaced by AND so they cannot split the body parameter.
 		/// </summary>
 		private void LinkNotificaEmail_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e) {			
 			StringBuilder strBuilder = new StringBuilder();
 			strBuilder.Append("mailto:support@vendor.example");
 			strBuilder.Append("?subject=");
-			strBuilder.Append(this.LTesto.Text);
+			strBuilder.Append(Uri.EscapeDataString(this.LTesto.Text));
 			strBuilder.Append("&body=");
 			strBuilder.AppendFormat(Properties.Resources.TestoEmailSupporto, this.LTesto.Text.Replace("&", "AND"), this.TBDettagli.Text.Replace("&","AND") );
 
