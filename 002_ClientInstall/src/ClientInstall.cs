@@ -15,9 +15,9 @@ namespace ClientInstall
             string codIso = "it";
             try
             {
-                isVisualizzaVeditUttiCanali = System.Configuration.ConfigurationSettings.AppSettings["IsVediTuttiCanali"].ToString() != "false";
-                visualizzaLive = System.Configuration.ConfigurationSettings.AppSettings["IsVisualizzaLive"].ToString() != "false";
-                isVisualizzaMexal = System.Configuration.ConfigurationSettings.AppSettings["IsConnessioneMexalAttiva"].ToString() != "false";
+                isVisualizzaVeditUttiCanali = (System.Configuration.ConfigurationSettings.AppSettings["IsVediTuttiCanali"] ?? "false") != "false";
+                visualizzaLive = (System.Configuration.ConfigurationSettings.AppSettings["IsVisualizzaLive"] ?? "false") != "false";
+                isVisualizzaMexal = (System.Configuration.ConfigurationSettings.AppSettings["IsConnessioneMexalAttiva"] ?? "false") != "false";
             }
             catch
             { }
