@@ -99,11 +99,23 @@ namespace ClientInstall
                 {
                     foreach (Process pr in processByName)
                     {
-                        string pathFile = Path.Combine(GetPath(), nome + ".exe");
-                        if (processCorrente.Id != pr.Id && pr.MainModule.FileName.Equals(pathFile))
+                        try
                         {
-                            pr.Kill();
-                            result = true;
+                            string pathFile = Path.Combine(GetPath(), nome + ".exe");
+                            if (processCorrente.Id != pr.Id && pr.MainModule.FileName.Equals(pathFile))
+                            {
+                                pr.Kill();
+                                result = true;
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            try
+                            {
+                                EventLog.WriteEntry("InstallerClient", "Eccezione in KillExeClientAttivi: " + ex.ToString(), EventLogEntryType.Warning);
+                            }
+                            catch
+                            { }
                         }
                     }
                 }
@@ -467,6 +479,7 @@ namespace ClientInstall
             }
             catch
             {
+                MessageBox.Show(Utility.Multilingua.GetRisorsa("ErrConfigPermessi"), Utility.Multilingua.GetRisorsa("Attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 result = false;
             }
             return result;
