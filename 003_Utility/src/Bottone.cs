@@ -39,6 +39,8 @@ namespace Utility
 		private bool mAdattaFont = true;
 		
 		private StringFormat sf;
+		private bool inRidimensionamento;
+		private bool tastoPremuto;
 		
 		// Instance variables
 		private bool isDefault;
@@ -151,6 +153,11 @@ namespace Utility
 					textToolTip.Dispose();
 					textToolTip = null;
 				}
+				if( sf != null )
+				{
+					sf.Dispose();
+					sf = null;
+				}
 			}
 			base.Dispose( disposing );
 		}
@@ -192,6 +199,7 @@ namespace Utility
 			if ((e.Button & MouseButtons.Left) != MouseButtons.Left)
 			{
 				isLeftClick = true;
+				base.OnMouseDown(e);
 				return;
 			}
 			if (bounds.Contains(e.X, e.Y))
@@ -480,11 +488,15 @@ namespace Utility
 				Region = new Region(Path);
 			}
 
-			BackColor = Color.FromArgb(0, Parent.BackColor);
+			if (!inRidimensionamento)
+				BackColor = Color.FromArgb(0, Parent.BackColor);
+			if (sf != null)
+				sf.Dispose();
 			sf = new StringFormat();
 			sf.HotkeyPrefix = HotkeyPrefix.Show;
 
-			base.OnParentChanged (e);
+			if (!inRidimensionamento)
+				base.OnParentChanged (e);
 		}
 
 
@@ -492,8 +504,9 @@ namespace Utility
 		/// <param name="ke"></param>
 		protected override void OnKeyDown(KeyEventArgs ke) 
 		{
-			if (ke.KeyData == Keys.Return || ke.KeyData == Keys.Space) 
+			if ((ke.KeyData == Keys.Return || ke.KeyData == Keys.Space) && !tastoPremuto) 
 			{
+						tastoPremuto = true;
 						OnClick(EventArgs.Empty);
 			}
 			base.OnKeyDown (ke);
@@ -503,9 +516,19 @@ namespace Utility
 		/// <param name="ke"></param>
 		protected override void OnKeyUp(KeyEventArgs ke)
 		{
+			if (ke.KeyCode == Keys.Return || ke.KeyCode == Keys.Space)
+				tastoPremuto = false;
 			stato = StatoControllo.Normale;
 			Invalidate();
 			base.OnKeyUp (ke);
+		}
+
+		/// <summary>Raises the <see cref="Control.LostFocus" /> event</summary>
+		/// <param name="e"></param>
+		protected override void OnLostFocus(EventArgs e)
+		{
+			tastoPremuto = false;
+			base.OnLostFocus(e);
 		}
 
 		/// <summary>Raises the <see cref="Control.Resize" /> event</summary>
@@ -513,7 +536,15 @@ namespace Utility
 		protected override void OnResize(EventArgs e)
 		{
 			bounds = new Rectangle(0,0,Width,Height);
-			OnParentChanged(e);	
+			inRidimensionamento = true;
+			try
+			{
+				OnParentChanged(e);	
+			}
+			finally
+			{
+				inRidimensionamento = false;
+			}
 			Invalidate(bounds);
 			base.OnResize(e);
 
