@@ -97,6 +97,7 @@ namespace Utility
 				{
 					f.ShowDialog();
 				}
+				f.Dispose();
 			}
 			catch
 			{
@@ -161,6 +162,10 @@ namespace Utility
 				if (components != null) 
 				{
 					components.Dispose();
+				}
+				if (this.PBImmagine != null && this.PBImmagine.Image != null)
+				{
+					this.PBImmagine.Image.Dispose();
 				}
 			}
 			base.Dispose(disposing);
