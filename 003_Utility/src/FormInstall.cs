@@ -484,6 +484,7 @@ namespace Utility
                         // CaricaFileConfigurazione has already shown its message. Application.Exit
                         // asks the message loops to end and does not stop this method.
                         Application.Exit();
+                        this.BFine.Enabled = false;
                     }
                 }
                 // Sets the up, down and delete buttons for the row selected after loading.
@@ -1498,14 +1499,14 @@ namespace Utility
 
         /// <summary>
         /// A typed character is discarded when it is neither a digit nor a control character, or
-        /// when the box already holds six characters. MaxLength 6 still limits pasted text, but
-        /// pasted non-digits get through.
+        /// when it is not a control character and the box already holds six characters. MaxLength 6
+        /// still limits pasted text, but pasted non-digits get through.
         /// </summary>
         private void TBPorta_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Solo numeri, back space e meno di 6 caratteri
             if ((!char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar) && e.KeyChar != (char)8) ||
-                this.TBPorta.Text.Length >= 6)
+                (this.TBPorta.Text.Length >= 6 && !char.IsControl(e.KeyChar)))
             {
                 e.Handled = true;
             }
@@ -2731,10 +2732,10 @@ namespace Utility
         }
 
         /// <summary>
-        /// In local mode, address, channel and port are shown, and all three boxes plus the name
-        /// must be non-empty to add. In the other mode the name label becomes Dominio, the other
-        /// inputs are hidden, only a name is needed, and mBMexal appears when mIsVisualizzaMexal is
-        /// set.
+        /// In local mode, address and port are shown, and the channel too when isVediTuttiCanali is
+        /// set; the address and port boxes plus the name must be non-empty to add. In the other mode
+        /// the name label becomes Dominio, the other inputs are hidden, only a name is needed, and
+        /// mBMexal appears when mIsVisualizzaMexal is set.
         /// </summary>
         private void AggiornaInterfaccia()
         {
@@ -2743,8 +2744,8 @@ namespace Utility
                 LNome.Text = Multilingua.GetRisorsa("Nome");
                 LIndirizzo.Visible = true;
                 TBIndirizzo.Visible = true;
-                mLCanale.Visible = true;
-                mCBCanale.Visible = true;
+                mLCanale.Visible = isVediTuttiCanali;
+                mCBCanale.Visible = isVediTuttiCanali;
                 LPorta.Visible = true;
                 TBPorta.Visible = true;
 
@@ -2795,6 +2796,7 @@ namespace Utility
             this.mParametriMexal.Password = parametriMexal.Password;
             this.mParametriMexal.Azienda = parametriMexal.Azienda;
             this.mParametriMexal.Anno = parametriMexal.Anno;
+            parametriMexal.Dispose();
         }
 
         /// <summary>
@@ -2816,6 +2818,7 @@ namespace Utility
             c1FlexGrid1[e.Row, "PasswordMxl"] = parametriMexal.Password;
             c1FlexGrid1[e.Row, "AziendaMxl"] = parametriMexal.Azienda;
             c1FlexGrid1[e.Row, "AnnoMxl"] = parametriMexal.Anno;
+            parametriMexal.Dispose();
         }
     }
 }
