@@ -38,7 +38,8 @@ namespace Utility
             // The icon sets the picture size, so a null icon throws here before the dialog
             // appears.
             pictureBox.Size = new System.Drawing.Size(icon.Width, icon.Height);
-            pictureBox.Image = icon.ToBitmap();
+            Bitmap bitmap = icon.ToBitmap();
+            pictureBox.Image = bitmap;
             
             frm.Controls.Add(pictureBox);
 
@@ -73,7 +74,15 @@ namespace Utility
                     frm.Close();
                 });
 
-            return frm.ShowDialog();
+            try
+            {
+                return frm.ShowDialog();
+            }
+            finally
+            {
+                frm.Dispose();
+                bitmap.Dispose();
+            }
         }
     }
 }
