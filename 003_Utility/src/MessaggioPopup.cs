@@ -227,6 +227,7 @@ namespace Utility
 			{
 				size.Height = minSize.Height;
 			}
+			gfx.Dispose();
 			return size;			
 		}
 
@@ -291,11 +292,13 @@ namespace Utility
 				e.Graphics.SmoothingMode = SmoothingMode.HighQuality;
 				if (this.Icon != null)
 				{					
-					e.Graphics.DrawImage(this.Icon.ToBitmap(), 0, 0, this.Width, this.Height);
+					using (Bitmap bmp = this.Icon.ToBitmap())
+						e.Graphics.DrawImage(bmp, 0, 0, this.Width, this.Height);
 				}
 				else
 				{					
-					e.Graphics.DrawImage(SystemIcons.Information.ToBitmap(), 0, 0, this.Width, this.Height);
+					using (Bitmap bmp = SystemIcons.Information.ToBitmap())
+						e.Graphics.DrawImage(bmp, 0, 0, this.Width, this.Height);
 				}
 			}
 			else
@@ -354,11 +357,13 @@ namespace Utility
 				{
 					if (!IsEvidenziaTitolo)
 					{
-						g.DrawString(title, new Font(this.Font, FontStyle.Bold), Brushes.Black, titleRect, format);
+						using (Font boldFont = new Font(this.Font, FontStyle.Bold))
+							g.DrawString(title, boldFont, Brushes.Black, titleRect, format);
 					}
 					else
 					{
-						g.DrawString(title, new Font(this.Font, FontStyle.Bold), Brushes.Red, titleRect, format);		
+						using (Font boldFont = new Font(this.Font, FontStyle.Bold))
+							g.DrawString(title, boldFont, Brushes.Red, titleRect, format);		
 					}
 				}
 		
