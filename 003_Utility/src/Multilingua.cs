@@ -103,7 +103,7 @@ namespace Utility
 												Lingua? linguaDaNomeFile = LinguaSiglaDueCaratteri.ToLingua(siglaDaNomeFile);
 
 												//Verifico che il 2° nome sia quello giusto
-												if (linguaDaNomeFile.Value != lingua)
+												if (linguaDaNomeFile != lingua)
 													break;
 
 												//Verifico che l'assembly non sia già in indice
