@@ -35,7 +35,7 @@ public class RoundButton : ButtonBase
     /// <summary>
     /// Stile del pulsante.
     /// </summary>
-    [DefaultValue("Normale"), RefreshProperties(RefreshProperties.Repaint)]
+    [DefaultValue(Styles.Normale), RefreshProperties(RefreshProperties.Repaint)]
     public Styles Style 
     {
         get
@@ -126,6 +126,7 @@ public class RoundButton : ButtonBase
         }
 
         base.OnPaint(e); // ridisegna la stringa al centro del pulsante.
+        pth.Dispose();
         
         DisposePensBrushes();
     }
