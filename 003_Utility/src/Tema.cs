@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Drawing.Text;
 using System.Runtime.InteropServices;
+using System.Reflection;
 
 namespace Utility {
 	public class Tema {
@@ -23,6 +24,7 @@ namespace Utility {
 		private static extern IntPtr AddFontMemResourceEx(IntPtr pbFont, uint cbFont, IntPtr pdv, [In] ref uint pcFonts);
 
 		private static System.Drawing.FontFamily mFontFamily;
+		private static PrivateFontCollection mFontCollection;
 
 		public static System.Drawing.FontFamily GetFontFamily() {
 			if (mFontFamily == null) {
@@ -66,6 +68,7 @@ namespace Utility {
 
 			mPFC.AddMemoryFont(ptrData, dataLength);
 
+			mFontCollection = mPFC;
 			return mPFC.Families[0];
 		}
 
@@ -984,6 +987,10 @@ namespace Utility {
 		            throw new Exception(Multilingua.GetRisorsa("ErrTemaNonTrovato"));
 		        }
 		        //tema trovato, carico le sue proprietà
+		        foreach (FieldInfo campo in typeof(Tema).GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
+		            if (campo.FieldType == typeof(Nullable<Color>) || campo.FieldType == typeof(Font))
+		                campo.SetValue(this, null);
+		        stilePlanning = null;
 
 		        IEnumerator eProprietàTema = ((XmlElement)eTema.GetElementsByTagName("Elementi")[0]).GetEnumerator();
 		        while (eProprietàTema.MoveNext())
@@ -1221,7 +1228,8 @@ namespace Utility {
 		public static void CreaECaricaTema(FileInfo fileTema, string nomeTema) {
 			if (tema == null)
 				tema = new Tema(nomeTema, fileTema);
-			tema.CaricaTema(nomeTema, fileTema);
+			else
+				tema.CaricaTema(nomeTema, fileTema);
 		}
 
 		private List<string> GetListaTemi(string pathFileTemi)
@@ -1274,6 +1282,7 @@ namespace Utility {
 		        try
 		        {
 		            colore = Color.FromName(xmlColore.InnerText);
+		            if (!colore.IsKnownColor) throw new ArgumentException();
 		        }
 		        catch
 		        {
