@@ -86,8 +86,10 @@ public class WindowsAPI
     public static extern int GetClientRect(IntPtr hWnd, ref RECT rc);
     [DllImport("user32.dll", CharSet=CharSet.Auto)]
     public static extern int InvalidateRect(IntPtr hWnd, IntPtr rect, int bErase);
-    [DllImport("user32.dll", CharSet=CharSet.Auto)]
-    public static extern int InvalidateRect(IntPtr hWnd, RECT rect, bool bErase);
+    public static int InvalidateRect(IntPtr hWnd, RECT rect, bool bErase)
+    {
+        return InvalidateRect(hWnd, ref rect, bErase ? 1 : 0);
+    }
     [DllImport("user32.dll", CharSet=CharSet.Auto)]
     public static extern int InvalidateRect(IntPtr hWnd, ref RECT rect, int bErase);
     [DllImport("User32.dll", CharSet=CharSet.Auto)]
@@ -124,8 +126,17 @@ public class WindowsAPI
     [DllImport("User32.dll", CharSet=CharSet.Auto)]
     public static extern bool AnimateWindow(IntPtr hWnd, uint dwTime, uint dwFlags);
     
-    [DllImport("shlwapi.dll")]
-    public static extern void ColorRGBToHLS(int RGB, out byte h, out byte l, out byte s);
+    [DllImport("shlwapi.dll", EntryPoint="ColorRGBToHLS")]
+    private static extern void ColorRGBToHLSNative(int RGB, out ushort h, out ushort l, out ushort s);
+
+    public static void ColorRGBToHLS(int RGB, out byte h, out byte l, out byte s)
+    {
+        ushort wh, wl, ws;
+        ColorRGBToHLSNative(RGB, out wh, out wl, out ws);
+        h = (byte)wh;
+        l = (byte)wl;
+        s = (byte)ws;
+    }
 
     [DllImport("shlwapi.dll")]
     public static extern int ColorHLSToRGB(byte h, byte l, byte s ); 
