@@ -265,7 +265,11 @@ namespace evvovex {
       if (mIsPoolEnabled && !String.IsNullOrEmpty(fullName) && dataset != null) {
         // memorizzazione DataSet corretto
         HashSet<string> coloneMetaEntita;
-        if (mColonneDataset.TryGetValue(fullName, out coloneMetaEntita)) {
+        bool trovato;
+        lock (mColonneDataset) {
+          trovato = mColonneDataset.TryGetValue(fullName, out coloneMetaEntita);
+        }
+        if (trovato) {
           //==========================================
           // RIPULISCO DA TUTTE LE ENTITA' MULTILINGUA
           //==========================================
