@@ -11,7 +11,7 @@ namespace evvovex {
 		/// Costruttore di base
 		/// </summary>
 		/// <param name="message">descrizione dell'errore</param>
-		public ErroreByteArrayNullo(string message) : base("Un attributo di tipo byte[] deve essere annullato utilizzando VettoreNullo.Value") {
+		public ErroreByteArrayNullo(string message) : base("Un attributo di tipo byte[] deve essere annullato utilizzando VettoreNullo.Value: " + message) {
 		}
 	}
 }
