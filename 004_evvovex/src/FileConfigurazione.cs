@@ -350,8 +350,8 @@ namespace evvovex
 
 	public class ScrittoreFileConfigurazione
 	{
-		private static XmlDocument documento;
-		private static string file;
+		private XmlDocument documento;
+		private string file;
 
 		public ScrittoreFileConfigurazione(string pathFile)
 		{
@@ -391,6 +391,7 @@ namespace evvovex
 			catch (Exception ex)
 			{
 				string str = ex.Message;
+				throw;
 			}
 		}
 
@@ -404,6 +405,7 @@ namespace evvovex
 			catch (Exception ex)
 			{
 				string str = ex.Message;
+				throw;
 			}
 		}
 
@@ -655,6 +657,7 @@ namespace evvovex
 			catch (Exception ex)
 			{
 				string str = ex.Message;
+				throw;
 			}
 		}
 
