@@ -344,6 +344,7 @@ namespace evvovex.Predesk {
                             el.Attribute("pw").Value = info.PasswordDB;
                         }
                         el.Element("MySql").Attribute("database").Value = info.NomeDB;
+                        el.Element("MySql").SetAttributeValue("host", info.ServerDB);
                     }
                 }
                 foreach (var el in xDoc.Descendants("OpzioniApplicazione").Elements()) {
