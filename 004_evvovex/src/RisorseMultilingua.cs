@@ -84,7 +84,9 @@ namespace evvovex {
         static System.Collections.Generic.Dictionary<int, Lingua> mLingueThread = new System.Collections.Generic.Dictionary<int, Lingua>();
 
         public static void AssociaLinguaThread(Lingua lingua) {
-            RisorseMultilingua.mLingueThread[System.Threading.Thread.CurrentThread.ManagedThreadId] = lingua;            
+            lock (RisorseMultilingua.mLingueThread) {
+                RisorseMultilingua.mLingueThread[System.Threading.Thread.CurrentThread.ManagedThreadId] = lingua;
+            }
         }
 
         /// <summary>
@@ -92,7 +94,9 @@ namespace evvovex {
         /// thread other than the current one.
         /// </summary>
         public static void AssociaLinguaThread(System.Threading.Thread thread, Lingua lingua) {
-            mLingueThread[thread.ManagedThreadId] = lingua;
+            lock (mLingueThread) {
+                mLingueThread[thread.ManagedThreadId] = lingua;
+            }
         }
 
         /// <summary>
@@ -375,7 +379,11 @@ namespace evvovex {
         /// </summary>
         public static string GetRisorsaMultilingua(string file, string id) {
             Lingua lingua = default(Lingua);
-            if (!mLingueThread.TryGetValue(System.Threading.Thread.CurrentThread.ManagedThreadId, out lingua)) {
+            bool trovata;
+            lock (mLingueThread) {
+                trovata = mLingueThread.TryGetValue(System.Threading.Thread.CurrentThread.ManagedThreadId, out lingua);
+            }
+            if (!trovata) {
                 lingua = RisorseMultilingua.linguaDefault;
             }
             return GetRisorsaMultilingua(file, id, lingua);
