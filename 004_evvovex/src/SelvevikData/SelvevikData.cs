@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 
 namespace evvovex.SelvevikData
@@ -34,11 +35,11 @@ namespace evvovex.SelvevikData
             if (type == typeof(Int64))
                 return Convert.ToInt64(stringVal);
             if (type == typeof(Decimal))
-                return Convert.ToDecimal(stringVal);
+                return Convert.ToDecimal(stringVal, CultureInfo.InvariantCulture);
             if (type == typeof(float))
-                return Convert.ToSingle(stringVal);
+                return Convert.ToSingle(stringVal, CultureInfo.InvariantCulture);
             if (type == typeof(double))
-                return Convert.ToDouble(stringVal);
+                return Convert.ToDouble(stringVal, CultureInfo.InvariantCulture);
             if (type == typeof(bool))
                 return Convert.ToBoolean(stringVal);
             if (type == typeof(char))
@@ -263,6 +264,12 @@ namespace evvovex.SelvevikData
 
         private SelvevikDataRow[] mLastResult;
         private DateTime mLastResultTime;
+        [NonSerialized]
+        private string mLastRowFilter;
+        [NonSerialized]
+        private string mLastSort;
+        [NonSerialized]
+        private DataViewRowState mLastRowStateFilter;
 
         public SelvevikDataView()
             : this(null, string.Empty, string.Empty, DataViewRowState.CurrentRows)
@@ -289,10 +296,13 @@ namespace evvovex.SelvevikData
         /// </summary>
         private void CheckLastResult()
         {
-            if ((mLastResult == null) || (mLastResultTime < this.Table.Rows.LastEdit))
+            if ((mLastResult == null) || (mLastResultTime < this.Table.Rows.LastEdit) || (mLastRowFilter != this.RowFilter) || (mLastSort != this.Sort) || (mLastRowStateFilter != this.RowStateFilter))
             {
                 mLastResult = this.Table.Select(this.RowFilter, this.Sort, this.RowStateFilter);
                 mLastResultTime = DateTime.Now;
+                mLastRowFilter = this.RowFilter;
+                mLastSort = this.Sort;
+                mLastRowStateFilter = this.RowStateFilter;
             }
         }
 
@@ -302,6 +312,9 @@ namespace evvovex.SelvevikData
             //Ricalcolo comunque l'ordinamento
             mLastResult = this.Table.Select(this.RowFilter, this.Sort, this.RowStateFilter);
             mLastResultTime = DateTime.Now;
+            mLastRowFilter = this.RowFilter;
+            mLastSort = this.Sort;
+            mLastRowStateFilter = this.RowStateFilter;
             return mLastResult.GetEnumerator();
         }
         #endregion
