@@ -65,7 +65,7 @@ namespace evvovex.SelvevikData
 
         public SelvevikDataColumn Clone()
         {
-            return new SelvevikDataColumn() { ColumnName = this.ColumnName, Caption = this.ColumnName, DataType = this.DataType, Ordinal = this.Ordinal, AutoIncrement = this.AutoIncrement, AutoIncrementStep = this.AutoIncrementStep };
+            return new SelvevikDataColumn() { ColumnName = this.ColumnName, Caption = this.Caption, DataType = this.DataType, Ordinal = this.Ordinal, AutoIncrement = this.AutoIncrement, AutoIncrementStep = this.AutoIncrementStep };
         }
 
         protected SelvevikDataColumn(SerializationInfo info,StreamingContext context)
