@@ -71,10 +71,10 @@ namespace evvovex.SelvevikData
         public SelvevikDataColumn Add(string columnName, Type columnType)
         {
             SelvevikDataColumn c = new SelvevikDataColumn(columnName, columnType);
+            mColumnIndexes.Add(columnName, mColumn.Count);
             int i = mColumn.Add(c);
             c.Ordinal = i;
             c.Table = mTable;
-            mColumnIndexes.Add(columnName,i);
 
             mTable.Rows.CheckAutoIncrement();
 
@@ -83,10 +83,10 @@ namespace evvovex.SelvevikData
 
         public void Add(SelvevikDataColumn column)
         {
+            mColumnIndexes.Add(column.ColumnName, mColumn.Count);
             int i = mColumn.Add(column);
             column.Ordinal = i;
             column.Table = mTable;
-            mColumnIndexes.Add(column.ColumnName, i);
 
             mTable.Rows.CheckAutoIncrement();
         }
