@@ -114,7 +114,10 @@ namespace evvovex.SelvevikData
                 for(int i=column.Ordinal;i < t.Length - 1;i++)
                     t[i] = t[i + 1];
                 Array.Resize(ref t, t.Length - 1);
+                // Dropping a column is no change to the row: it keeps its state.
+                DataRowState stato = r.RowState;
                 r.ItemArray = t;
+                r.RowState = stato;
 
             }
             mTable.Rows.CheckAutoIncrement();

@@ -184,6 +184,9 @@ namespace evvovex.SelvevikData
 
         public void RejectChanges()
         {
+            if (RowState == DataRowState.Deleted)
+                RowState = OriginalRowState;
+
             if (RowState == DataRowState.Added)
                 Table.Rows.Remove(this);
             else if (RowState == DataRowState.Modified)
@@ -192,8 +195,6 @@ namespace evvovex.SelvevikData
                 foreach (KeyValuePair<int, object> value in mValoriOriginali)
                     this.mValori[value.Key] = value.Value;
             }
-            else if (RowState == DataRowState.Deleted)
-                RowState = OriginalRowState;
 
             if (RowState != DataRowState.Deleted)
                 mValoriOriginali.Clear();
@@ -209,8 +210,19 @@ namespace evvovex.SelvevikData
             { 
                 if (value.Length != Table.Columns.Count)
                      throw new Exception("ItemArray Dimension not equal to DataColumn dimension");
+
+                if (RowState == DataRowState.Unchanged || RowState == DataRowState.Modified)
+                {
+                    for (int i = 0; i < mValori.Length && i < value.Length; i++)
+                    {
+                        if (!mValoriOriginali.ContainsKey(i))
+                            mValoriOriginali.Add(i, mValori[i]);
+                    }
+                }
                      
                 mValori = value;             
+                if (RowState == DataRowState.Unchanged)
+                    RowState = DataRowState.Modified;
             }
         }
 
