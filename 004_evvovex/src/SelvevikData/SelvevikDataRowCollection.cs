@@ -127,7 +127,7 @@ namespace evvovex.SelvevikData {
 		}
 
 		public object ConvertValue(string stringVal, Type type) {
-			if (string.IsNullOrEmpty(stringVal) || stringVal == NullValue) {
+			if (stringVal == null || stringVal == NullValue || (stringVal.Length == 0 && type != typeof(string))) {
 				return DBNull.Value;
 			}
 			if (type == typeof(string) || type == typeof(object)) {
@@ -148,6 +148,22 @@ namespace evvovex.SelvevikData {
 				return Convert.ToChar(stringVal);
 			} else if (type == typeof(DateTime)) {
 				return Convert.ToDateTime(stringVal);
+			} else if (type == typeof(byte)) {
+				return Convert.ToByte(stringVal);
+			} else if (type == typeof(sbyte)) {
+				return Convert.ToSByte(stringVal);
+			} else if (type == typeof(short)) {
+				return Convert.ToInt16(stringVal);
+			} else if (type == typeof(ushort)) {
+				return Convert.ToUInt16(stringVal);
+			} else if (type == typeof(uint)) {
+				return Convert.ToUInt32(stringVal);
+			} else if (type == typeof(ulong)) {
+				return Convert.ToUInt64(stringVal);
+			} else if (type == typeof(Guid)) {
+				return new Guid(stringVal);
+			} else if (type == typeof(TimeSpan)) {
+				return TimeSpan.Parse(stringVal);
 			} else if (type.IsEnum) {
 				return Enum.ToObject(type, Convert.ToInt32(stringVal));
 			} else {
