@@ -170,7 +170,7 @@ namespace evvovex.SelvevikData {
 
 		public SelvevikDataRow[] Select(string filterExpression, string sort, DataViewRowState recordStates) {
 			CheckRows();
-			if (filterExpression.IndexOfAny(new char[] { '(', ')' }) > -1) {
+			if (filterExpression != null && filterExpression.IndexOfAny(new char[] { '(', ')' }) > -1) {
 				throw new Exception("Filtri complessi con parantesi non supportati");
 			}
 			AlberoFiltri Albero = new AlberoFiltri();
@@ -357,7 +357,9 @@ namespace evvovex.SelvevikData {
 
 			int CompareCol(Type type, string col, SelvevikDataRow row1, SelvevikDataRow row2) {
 				if (row1[col] == DBNull.Value || row1[col] == null || row2[col] == DBNull.Value || row2[col] == null) {
-					return 1;
+					bool isNull1 = row1[col] == DBNull.Value || row1[col] == null;
+					bool isNull2 = row2[col] == DBNull.Value || row2[col] == null;
+					return isNull1 == isNull2 ? 0 : (isNull1 ? -1 : 1);
 				} else if (type == typeof(string)) {
 					return ((string)row1[col]).CompareTo((string)row2[col]);
 				} else if (type == typeof(int)) {
