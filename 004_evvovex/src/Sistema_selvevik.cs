@@ -92,7 +92,7 @@ namespace evvovex
             if (!String.IsNullOrEmpty(this.MetadataEF) && usaMetadataEF == true)
             {
                 conessioneDesktop = "metadata=" + this.MetadataEF + ";provider=MySql.Data.MySqlClient;provider connection string=";
-                conessioneDesktop = conessioneDesktop + "\"User Id=" + this.Utente + ";Password=" + this.Password + ";Host=" + this.Host + ";Database=" + this.DataBase + ";Persist Security Info=True\"";
+                conessioneDesktop = conessioneDesktop + "\"User Id=" + this.Utente + ";Password=" + this.Password + ";Host=" + this.Host + ";Port=" + this.Port + ";Database=" + this.DataBase + ";Persist Security Info=True\"";
             }
             else
             {
@@ -508,11 +508,15 @@ namespace evvovex
                 byte[] input = Encoding.GetEncoding("Windows-1252").GetBytes(testo);
 
                 MemoryStream mStream = new MemoryStream();
-                CryptoStream cStream = new CryptoStream(mStream, this.mAlgoritmo.CreateEncryptor(), CryptoStreamMode.Write);
+                ICryptoTransform trasformatore = this.mAlgoritmo.CreateEncryptor();
+                CryptoStream cStream = new CryptoStream(mStream, trasformatore, CryptoStreamMode.Write);
                 cStream.Write(input, 0, input.Length);
                 cStream.FlushFinalBlock();
 
-                return Convert.ToBase64String(mStream.GetBuffer(), 0, (int)mStream.Length);
+                String risultato = Convert.ToBase64String(mStream.GetBuffer(), 0, (int)mStream.Length);
+                cStream.Close();
+                trasformatore.Dispose();
+                return risultato;
             }
         }
 
@@ -598,18 +602,23 @@ namespace evvovex
                 return;
 
             FileStream fsInput = File.Open(pathFileInput, FileMode.Open, FileAccess.Read, FileShare.None);
+            try
+            {
+                CryptoStream cStream = new CryptoStream(fsInput, this.mAlgoritmo.CreateDecryptor(), CryptoStreamMode.Read);
 
-            CryptoStream cStream = new CryptoStream(fsInput, this.mAlgoritmo.CreateDecryptor(), CryptoStreamMode.Read);
+                byte[] input = new byte[fsInput.Length];
+                int letti = cStream.Read(input, 0, (int)fsInput.Length);
+                cStream.Close();
 
-            byte[] input = new byte[fsInput.Length];
-            int letti = cStream.Read(input, 0, (int)fsInput.Length);
-            cStream.Close();
+                FileStream fsOutput = File.Create(pathFileOutput);
+                fsOutput.Write(input, 0, letti);
 
-            FileStream fsOutput = File.Create(pathFileOutput);
-            fsOutput.Write(input, 0, letti);
-
-            fsOutput.Close();
-            fsInput.Close();
+                fsOutput.Close();
+            }
+            finally
+            {
+                fsInput.Close();
+            }
         }
 
         public void CriptaFile(String pathFileInput, String pathFileOutput)
@@ -617,7 +626,6 @@ namespace evvovex
             if (!File.Exists(pathFileInput))
                 return;
 
-            FileStream fsOutput = File.Create(pathFileOutput);
             FileStream fsInput = File.Open(pathFileInput, FileMode.Open, FileAccess.Read, FileShare.None);
 
             byte[] input = new byte[fsInput.Length];
@@ -625,6 +633,7 @@ namespace evvovex
 
             fsInput.Close();
 
+            FileStream fsOutput = File.Create(pathFileOutput);
             CryptoStream cStream = new CryptoStream(fsOutput, this.mAlgoritmo.CreateEncryptor(), CryptoStreamMode.Write);
 
             cStream.Write(input, 0, input.Length);
