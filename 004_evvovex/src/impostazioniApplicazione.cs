@@ -112,8 +112,10 @@ namespace evvovex
 			{
 				AggiornaImpostazioni();
 			}
-			catch
-			{}
+			catch (Exception exc)
+			{
+				System.Diagnostics.Trace.WriteLine(string.Format("Errore nella lettura del file di configurazione. Dettagli: {0}", exc.ToString()));
+			}
 		}
 
     public static void AggiornaImpostazioni()
