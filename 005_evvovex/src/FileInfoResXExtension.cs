@@ -19,7 +19,7 @@ namespace evvovex
             if (string.IsNullOrEmpty(nomeFile)) {
                 throw new ArgumentNullException("nomeFileResource");
             }
-            if (!nomeFile.EndsWith(".resx") && !nomeFile.EndsWith(".resources")) {
+            if (!nomeFile.EndsWith(".resx", StringComparison.OrdinalIgnoreCase) && !nomeFile.EndsWith(".resources", StringComparison.OrdinalIgnoreCase)) {
                 throw new InvalidOperationException("Il nome del file deve terminare per .resx oppure per .resources");
             }
             string strLingua = Path.GetExtension(Path.GetFileNameWithoutExtension(nomeFile));
