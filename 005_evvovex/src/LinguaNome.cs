@@ -153,6 +153,9 @@ namespace evvovex {
             if (lingue == null) {
                 throw new ArgumentNullException("lingue");
             }
+            if (lingue.Length == 0) {
+                return string.Empty;
+            }
 
             StringBuilder sb = new StringBuilder(LinguaNome.GetNome(lingue[0]));
             for (int cnt = 1; cnt < lingue.Length; cnt++) {
