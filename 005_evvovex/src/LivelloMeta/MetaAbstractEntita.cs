@@ -90,6 +90,7 @@ namespace evvovex.LivelloMeta
 			if (!string.IsNullOrEmpty(nomeEntita))
 				if (!evvovexLivelloMetaAbstractRootBONome.IsfrwsysLivelloMetaAbstractRootBONome(nomeEntita) &&
 					!evvovexLivelloMetaAbstractRootDataNome.IsfrwsysLivelloMetaAbstractRootDataNome(nomeEntita) &&
+					!evvovexLivelloMetaAbstractRootBODataNome.IsfrwsysLivelloMetaAbstractRootBODataNome(nomeEntita) &&
 					!evvovexLivelloMetaAbstractRootFUIFinestraNome.IsfrwsysLivelloMetaAbstractRootFUIFinestraNome(nomeEntita) &&
 					!evvovexLivelloMetaAbstractRootFUIGrigliaNome.IsfrwsysLivelloMetaAbstractRootFUIGrigliaNome(nomeEntita) &&
 					!evvovexLivelloMetaAbstractRootFUISchedaNome.IsfrwsysLivelloMetaAbstractRootFUISchedaNome(nomeEntita))
