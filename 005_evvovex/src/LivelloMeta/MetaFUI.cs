@@ -392,7 +392,7 @@ namespace evvovex.LivelloMeta
             {
                 foreach (MetaFUIScheda metaScheda in rootFui.Scheda)
                 {
-                    if (!string.Equals(metaScheda.nomeClasse, nomeScheda))
+                    if (!string.Equals(metaScheda.nomeClasse, nomeScheda, StringComparison.CurrentCultureIgnoreCase))
                         listaSchede.Add(metaScheda);
                 }
                 rootFui.Scheda = listaSchede.ToArray();
