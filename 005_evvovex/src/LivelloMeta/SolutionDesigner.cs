@@ -402,6 +402,10 @@ namespace evvovex.LivelloMeta {
         public void Rimuovi(SolutionDesignerOpzione opzione)
         {
             string nome = String.IsNullOrEmpty(opzione.progetto) ? opzione.nome : opzione.nome + opzione.progetto;
+            if (this.Opzione == null || this.Opzione.Length == 0)
+            {
+                return;
+            }
             SolutionDesignerOpzione[] nuovoArray = new SolutionDesignerOpzione[this.Opzione.Length - 1];
             int nTrovati = 0;
             for (int i = 0; i < this.Opzione.Length; i++)
@@ -438,6 +442,11 @@ namespace evvovex.LivelloMeta {
 
         public void Inserisci(SolutionDesignerOggetto oggetto)
         {
+            if (this.mOggetti != null)
+            {
+                this.mOggetti.Add(oggetto.nomeClasse, oggetto);
+            }
+
             if (oggetto is SolutionDesignerEntitaBO)
             {
                 this.EntitaBO = this.EntitaBO.Add((SolutionDesignerEntitaBO)oggetto);
@@ -473,11 +482,6 @@ namespace evvovex.LivelloMeta {
             else if (oggetto is SolutionDesignerBarraStrumenti)
             {
                 this.BarraStrumenti = this.BarraStrumenti.Add((SolutionDesignerBarraStrumenti)oggetto);
-            }
-
-            if (this.mOggetti != null)
-            {
-                this.mOggetti.Add(oggetto.nomeClasse, oggetto);
             }
         }
 
