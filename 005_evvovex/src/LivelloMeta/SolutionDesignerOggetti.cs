@@ -173,6 +173,15 @@ namespace evvovex.LivelloMeta {
             return obj.nomeClasse.GetHashCode();
         }
 
+        public override bool Equals(object obj) {
+            SolutionDesignerOggetto other = obj as SolutionDesignerOggetto;
+            return other != null && this.Equals(other);
+        }
+
+        public override int GetHashCode() {
+            return this.nomeClasse == null ? 0 : this.nomeClasse.GetHashCode();
+        }
+
         #endregion
     }
 
