@@ -291,20 +291,20 @@ namespace evvovex.LivelloMeta {
 
                     attributiGgiaMappati.Add(attributo.nomeAttributo, attributo.AssociaAttributiData.nomeAttributoData);
                 }
+            }
 
-                if (gerarchiaPadreEntita != null)
+            if (gerarchiaPadreEntita != null)
+            {
+                foreach (MetaBOEntita metaEntita in gerarchiaPadreEntita)
                 {
-                    foreach (MetaBOEntita metaEntita in gerarchiaPadreEntita)
+                    foreach (MetaBOAttributo attributo in metaEntita.Attributi)
                     {
-                        foreach (MetaBOAttributo attributo in metaEntita.Attributo)
-                        {
-                            if (attributo.IsAttributoDiSistema() ||
-                                attributo.AssociaAttributiData == null ||
-                                entita.IsAttributoEsistente(attributo.nomeAttributo))
-                                continue;
+                        if (attributo.IsAttributoDiSistema() ||
+                            attributo.AssociaAttributiData == null ||
+                            entita.IsAttributoEsistente(attributo.nomeAttributo))
+                            continue;
 
-                            attributiGgiaMappati.Add(attributo.nomeAttributo, attributo.AssociaAttributiData.nomeAttributoData);
-                        }
+                        attributiGgiaMappati.Add(attributo.nomeAttributo, attributo.AssociaAttributiData.nomeAttributoData);
                     }
                 }
             }
