@@ -322,7 +322,13 @@ namespace evvovex.LivelloMeta {
 				}
 				return (mTipoGUI2 == tipoGUI2);
 			} else {
-				return string.Equals(value, tipoGUI2.ToTitoloColonna(), stringComparison);
+				string mStrTitoloColonna;
+				try {
+					mStrTitoloColonna = tipoGUI2.ToTitoloColonna();
+				} catch {
+					return false;
+				}
+				return string.Equals(value, mStrTitoloColonna, stringComparison);
 			}
 		}
 
