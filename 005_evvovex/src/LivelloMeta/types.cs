@@ -718,6 +718,9 @@ namespace evvovex.LivelloMeta {
             if (string.IsNullOrEmpty(nomeNodo)) {
                 throw new System.ArgumentNullException("nomeNodo");
             }
+            if ((this.NodoNavigatore == null)) {
+                return null;
+            }
             return System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.Where(this.NodoNavigatore, (n) => {
                         return string.Equals(n.nomeNodoNavigatore, nomeNodo, System.StringComparison.OrdinalIgnoreCase);
                     }));
