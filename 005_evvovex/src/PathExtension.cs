@@ -11,7 +11,7 @@ namespace evvovex
                 throw new ArgumentNullException("fullName");
             }
             string nomeCompleto = Path.GetFileName(fullName);
-            return nomeCompleto.Substring(0, nomeCompleto.IndexOf('.'));
+            return nomeCompleto.IndexOf('.') < 0 ? nomeCompleto : nomeCompleto.Substring(0, nomeCompleto.IndexOf('.'));
         }
 
         public static string GetFullNameWithoutExtension(string fullName) {
@@ -35,7 +35,7 @@ namespace evvovex
                 throw new ArgumentNullException("fullName");
             }
             string nomeCompleto = Path.GetFileName(fullName);
-            return nomeCompleto.Substring(nomeCompleto.IndexOf('.'));
+            return nomeCompleto.IndexOf('.') < 0 ? string.Empty : nomeCompleto.Substring(nomeCompleto.IndexOf('.'));
         }
 
         public static string ChangeExtension(string fullName, params string[] estensioni) {
