@@ -231,7 +231,7 @@ namespace evvovex
                         char.IsPunctuation(caratteriValore[i - 1]) ||
                         char.IsSeparator(caratteriValore[i - 1]);
 
-                if ((carattereCorrente == char.ToUpper(carattereCorrente) && !carattereCorrenteSpecialeNonNumero) || caratterePrecedenteSpecialeNonNumero)
+                if ((carattereCorrente == char.ToUpper(carattereCorrente) && !carattereCorrenteSpecialeNonNumero) || (caratterePrecedenteSpecialeNonNumero && !(char.IsNumber(carattereCorrente) && char.IsNumber(caratteriValore[i - 1]))))
                 {
                     risultato += " ";
                 }
@@ -640,8 +640,8 @@ namespace evvovex
                         return string.Empty;
                     }
 
-                    return RemoveNamespaceSeparatorChar(sottoPath).Replace(
-                        System.IO.Path.DirectorySeparatorChar, Keywords.NAMESPACESEPARATOR).Replace(' ', '_');
+                    return RemoveNamespaceSeparatorChar(sottoPath.Replace(
+                        System.IO.Path.DirectorySeparatorChar, Keywords.NAMESPACESEPARATOR).Replace(' ', '_'));
                 }
 
                 public static string RemoveNamespaceSeparatorChar(string nameSpace)
