@@ -58,7 +58,7 @@ namespace evvovex
                     sb.Append(" secondi ");
                 }
             }
-            if (timeSpan.Days == 0 || timeSpan.Hours == 0 || timeSpan.Minutes == 0)
+            if (timeSpan.Days == 0 && timeSpan.Hours == 0 && timeSpan.Minutes == 0)
             {
                 if (timeSpan.Seconds > 0)
                 {
