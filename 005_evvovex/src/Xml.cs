@@ -22,11 +22,12 @@ namespace evvovex
 			{
 				if (mSerializzatoriMetadatiFramwework == null)
 				{
-					mSerializzatoriMetadatiFramwework = new XmlSerializer[TipoMetaDatiInXml.GetTypes.Length];
+					XmlSerializer[] serializzatori = new XmlSerializer[TipoMetaDatiInXml.GetTypes.Length];
 					for (int x = 0; x < TipoMetaDatiInXml.GetTypes.Length; x++)
 					{
-						mSerializzatoriMetadatiFramwework[x] = new XmlSerializer(TipoMetaDatiInXml.GetTypes[x]);
+						serializzatori[x] = new XmlSerializer(TipoMetaDatiInXml.GetTypes[x]);
 					}
+					System.Threading.Volatile.Write(ref mSerializzatoriMetadatiFramwework, serializzatori);
 				}
 				return mSerializzatoriMetadatiFramwework;
 			} }
