@@ -556,7 +556,11 @@ namespace evvovex {
                     return false;
                 }
             }
-            return string.Equals(value, ToTitoloMySQL(tipoSeparatoreSQL), stringComparison);
+            try {
+                return string.Equals(value, ToTitoloMySQL(tipoSeparatoreSQL), stringComparison);
+            } catch (InvalidCastException) {
+                return false;
+            }
         }
     }
 
