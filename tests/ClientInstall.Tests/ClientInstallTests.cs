@@ -186,6 +186,23 @@ namespace ClientInstall.Tests
         }
 
         [Fact]
+        public void SenzaCanali_ComboNascostaEPortaAccorciabile()
+        {
+            using (FormInstall finestra = new FormInstall(false, false, false, false, "it"))
+            {
+                finestra.Show();
+                Application.DoEvents();
+                Trova<TextBox>(finestra, "TBNome").Text = "Sede";
+                Assert.False(Trova<ComboBox>(finestra, "mCBCanale").Visible);
+                Trova<TextBox>(finestra, "TBPorta").Text = "123456";
+                var backspace = new KeyPressEventArgs('\b');
+                typeof(FormInstall).GetMethod("TBPorta_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(finestra, new object[] { null, backspace });
+                Assert.False(backspace.Handled);
+                finestra.Close();
+            }
+        }
+
+        [Fact]
         public void Mexal_CredenzialiModificateDaFormParametriMexal()
         {
             File.WriteAllText(Path.Combine(Cartella, "Remoting.config"), "<Canali><Canale nome=\"Sede\" ordine=\"0\" url=\"gtcp://10.0.0.1:7600/BrokerFacade\" /></Canali>");

@@ -30,6 +30,8 @@ namespace Evvovex.Tests
             try
             {
                 var scrittore = new ScrittoreFileConfigurazione(path);
+                // a second writer, for a file that doesn't exist yet, leaves the first one on its own file
+                new ScrittoreFileConfigurazione(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml"));
                 scrittore.CreaOpzioneApplicazione("INDIRIZZO", "10.0.0.1");
                 scrittore.CreaConnessioneDB(new InfoConnessioneMySql("utente", "segreta", "db.locale", "3306", "negozio"), "mysql");
                 scrittore.SetValoreAttributo("/ParametriConfigurazione/ConnessioniDB/DBAttivo", "nome", "mysql");

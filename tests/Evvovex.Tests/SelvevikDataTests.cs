@@ -107,12 +107,49 @@ namespace Evvovex.Tests
             Assert.Equal("cornetto", vista[0].Row["Descrizione"]);
             dt.Rows[1].Delete();
             Assert.Equal(0, vista.Count);
+            vista.RowFilter = "Prezzo < 3";
+            Assert.Equal("visto", vista[0].Row["Descrizione"]);
         }
 
         [Fact]
-        public void Serializzazione_NullInColonnaObject()
+        public void Righe_RifiutoDopoCancellazioneEItemArray()
         {
-            var copia = Giro(Articoli());
+            var dt = Articoli();
+            dt.Rows[0]["Prezzo"] = 1.20m;
+            dt.Rows[0].Delete();
+            dt.Rows[0].RejectChanges();
+            Assert.Equal(DataRowState.Unchanged, dt.Rows[0].RowState);
+            Assert.Equal(1.10m, dt.Rows[0]["Prezzo"]);
+
+            dt.Rows[1].ItemArray = new object[] { 1, "brioche", 1.40m, "vuoto" };
+            Assert.Equal(DataRowState.Modified, dt.Rows[1].RowState);
+            dt.Rows[1].RejectChanges();
+            Assert.Equal("cornetto", dt.Rows[1]["Descrizione"]);
+
+            dt.Columns.Remove("Extra");
+            Assert.Equal(DataRowState.Unchanged, dt.Rows[2].RowState);
+            Assert.Equal(2.50m, dt.Rows[2]["Prezzo"]);
+        }
+
+        [Fact]
+        public void Select_LetteraleDecimaleInCulturaItaliana()
+        {
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("it-IT");
+            try
+            {
+                Assert.Equal("caffè", Articoli().Select("Prezzo < 1.2").Single()["Descrizione"]);
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = cultura; }
+        }
+
+        [Fact]
+        public void Serializzazione_NullInColonnaObjectEStringaVuota()
+        {
+            var dt = Articoli();
+            dt.Rows[2]["Descrizione"] = "";
+            var copia = Giro(dt);
+            Assert.Equal("", copia.Rows[2]["Descrizione"]);
             Assert.Equal(3, copia.Rows[0]["Extra"]);
             Assert.Equal("vuoto", copia.Rows[1]["Extra"]);
             Assert.Equal(DBNull.Value, copia.Rows[2]["Extra"]);

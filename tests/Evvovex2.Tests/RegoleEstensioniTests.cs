@@ -20,6 +20,7 @@ namespace Evvovex2.Tests
             Assert.Equal("listaOrdineCliente", RegoleNomi.GetNomeLogicoAttributoListaDaAttributoEntita("Ordine", "Cliente", true));
             Assert.Equal("a.b", RegoleNomi.ConcatenaValoriConSeparatore(new[] { ".a.", null, "b." }, "."));
             Assert.Equal("Data Ultima Modifica2 X", RegoleNomi.SpaziaStringaCammellizzata("DataUltimaModifica2X"));
+            Assert.Equal("Riga12", RegoleNomi.SpaziaStringaCammellizzata("Riga12"));
             Assert.Equal("Campo_Nome_Titolo", RegoleNomi.Multilingua.IDRisorsaMultilingua.GetIdRisorsa(PrefissoIDRisorse.Campo, "Nome", PostfissoIdRisorse.Titolo));
             Assert.Throws<InvalidOperationException>(() => RegoleNomi.Multilingua.IDRisorsaMultilingua.VerificaIDRisorsa("Campo_Nome", PrefissoIDRisorse.Campo, "Nome", PostfissoIdRisorse.Titolo));
             Assert.Equal("Vendite_Stato_Aperto", RegoleNomi.Multilingua.IDRisorsaMultilingua.GetIdEnumerazione("Vendite.Stato", "Aperto"));
@@ -50,7 +51,7 @@ namespace Evvovex2.Tests
             Assert.Equal(12, "12".ToInt());
             Assert.Null("x".ToDecimal());
             Assert.Null(((string)null).ToBool());
-            Assert.StartsWith("1 ora 1 minuto 5 secondi", new TimeSpan(1, 1, 5).ToDescrizioneLetterale());
+            Assert.Equal("1 ora 1 minuto 5 secondi ", new TimeSpan(1, 1, 5).ToDescrizioneLetterale());
             Assert.Equal("evvovex2", typeof(Lingua).GetAssemblyName().Name);
 
             var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "evvovex2-" + Guid.NewGuid()));

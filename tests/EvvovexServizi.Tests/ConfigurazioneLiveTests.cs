@@ -40,8 +40,11 @@ namespace EvvovexServizi.Tests
                 PortaServizio = "9400", UtenteDB = "ut", PasswordDB = "pw", ServerDB = "127.0.0.1", NomeDB = "mrbp", VersioneComm = "2.0.0", IndirizzoLDAP = "", IndirizzoYoupass = "", PathFileLic = "a.lic" };
             live.CreaFileConfigMRBP(mrbp);
             mrbp.NomeDB = "mrbp2";
+            mrbp.ServerDB = "localhost";
             live.CreaFileConfigMRBP(mrbp);
-            Assert.Equal("mrbp2", XDocument.Load(Path.Combine(cartella, "Mrbp.xml")).Descendants("MySql").Single().Attribute("database").Value);
+            var mySql = XDocument.Load(Path.Combine(cartella, "Mrbp.xml")).Descendants("MySql").Single();
+            Assert.Equal("mrbp2", mySql.Attribute("database").Value);
+            Assert.Equal("localhost", mySql.Attribute("host").Value);
 
             live.SetParMx(path, new InfoServerMexal("10.0.0.5", "9000", "mx", "mxpw", "segreta", "AZ1", "t0", "01/01/2027"));
             Assert.Equal("10.0.0.5", Opzione(path, "INDIRIZZO"));

@@ -307,6 +307,12 @@ namespace Start.Tests
             lock (logPreDesk)
                 Assert.Contains("CreaToken: <token valore=\"" + argomenti[19] + "\" />", logPreDesk);
 
+            // a domain holding a query separator reaches the service whole
+            int altraPorta = PortaLibera();
+            AvviaStandIn("PreDesk.exe", string.Format("{0} \"bar&pizzeria\" {1} {2} {3}", altraPorta, Utente, PasswordGiusta, mPorta), new List<string>());
+            Assert.NotEmpty(global::Start.Configurazione.PreDeskUtil.GetUrlLive(string.Format("http://127.0.0.1:{0}/waspservice.aspx", altraPorta),
+                "bar&pizzeria", Utente, PasswordGiusta, global::Start.ModalitaPredesk.Horeca).Token);
+
             Assert.Null(AvviaStart("sbagliata", false));
             string[] finestre = Finestre().Split(new[] { Environment.NewLine }, StringSplitOptions.None);
             int errore = Array.IndexOf(finestre, "FinestraEccezione");
