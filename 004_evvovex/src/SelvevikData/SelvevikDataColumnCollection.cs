@@ -71,10 +71,10 @@ namespace evvovex.SelvevikData
         public SelvevikDataColumn Add(string columnName, Type columnType)
         {
             SelvevikDataColumn c = new SelvevikDataColumn(columnName, columnType);
+            mColumnIndexes.Add(columnName, mColumn.Count);
             int i = mColumn.Add(c);
             c.Ordinal = i;
             c.Table = mTable;
-            mColumnIndexes.Add(columnName,i);
 
             mTable.Rows.CheckAutoIncrement();
 
@@ -83,10 +83,10 @@ namespace evvovex.SelvevikData
 
         public void Add(SelvevikDataColumn column)
         {
+            mColumnIndexes.Add(column.ColumnName, mColumn.Count);
             int i = mColumn.Add(column);
             column.Ordinal = i;
             column.Table = mTable;
-            mColumnIndexes.Add(column.ColumnName, i);
 
             mTable.Rows.CheckAutoIncrement();
         }
@@ -114,7 +114,10 @@ namespace evvovex.SelvevikData
                 for(int i=column.Ordinal;i < t.Length - 1;i++)
                     t[i] = t[i + 1];
                 Array.Resize(ref t, t.Length - 1);
+                // Dropping a column is no change to the row: it keeps its state.
+                DataRowState stato = r.RowState;
                 r.ItemArray = t;
+                r.RowState = stato;
 
             }
             mTable.Rows.CheckAutoIncrement();
