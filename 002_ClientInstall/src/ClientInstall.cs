@@ -11,11 +11,11 @@ namespace ClientInstall
             System.Windows.Forms.Application.DoEvents();
             bool isVisualizzaMexal = false;
             bool visualizzaLive = false;
-            bool isVisualizzaVeditUttiCanali = false;
+            bool isVediTuttiCanali = false;
             string codIso = "it";
             try
             {
-                isVisualizzaVeditUttiCanali = (System.Configuration.ConfigurationSettings.AppSettings["IsVediTuttiCanali"] ?? "false") != "false";
+                isVediTuttiCanali = (System.Configuration.ConfigurationSettings.AppSettings["IsVediTuttiCanali"] ?? "false") != "false";
                 visualizzaLive = (System.Configuration.ConfigurationSettings.AppSettings["IsVisualizzaLive"] ?? "false") != "false";
                 isVisualizzaMexal = (System.Configuration.ConfigurationSettings.AppSettings["IsConnessioneMexalAttiva"] ?? "false") != "false";
             }
@@ -34,7 +34,7 @@ namespace ClientInstall
             }
             try
             {
-                Utility.FormInstall formInstall = new Utility.FormInstall(false, isVisualizzaVeditUttiCanali, new Object[] { visualizzaLive, isVisualizzaMexal, codIso });
+                Utility.FormInstall formInstall = new Utility.FormInstall(false, isVediTuttiCanali, new Object[] { visualizzaLive, isVisualizzaMexal, codIso });
                 System.Windows.Forms.Application.Run(formInstall);
             }
             catch (Exception ex)
