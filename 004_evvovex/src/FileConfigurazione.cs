@@ -383,30 +383,14 @@ namespace evvovex
 
 		public void SetValoreAttributo(string pathElemento, string chiaveAttributo, string valoreAttributo)
 		{
-			try
-			{
-				documento.DocumentElement.SelectSingleNode(pathElemento).Attributes[chiaveAttributo].Value = valoreAttributo;
-				this.Salva();
-			}
-			catch (Exception ex)
-			{
-				string str = ex.Message;
-				throw;
-			}
+			documento.DocumentElement.SelectSingleNode(pathElemento).Attributes[chiaveAttributo].Value = valoreAttributo;
+			this.Salva();
 		}
 
 		public void SetValoreNodo(string pathNodo, string valoreNodo)
 		{
-			try
-			{
-				documento.DocumentElement.SelectSingleNode(pathNodo).InnerText = valoreNodo;
-				this.Salva();
-			}
-			catch (Exception ex)
-			{
-				string str = ex.Message;
-				throw;
-			}
+			documento.DocumentElement.SelectSingleNode(pathNodo).InnerText = valoreNodo;
+			this.Salva();
 		}
 
 		#endregion
@@ -646,19 +630,11 @@ namespace evvovex
 
 		public void CreaDBAttivo(string nomeDBAttivo)
 		{
-			try
-			{
-				XmlElement DBAttivoNode = documento.CreateElement("DBAttivo");
-				DBAttivoNode.SetAttribute("nome", nomeDBAttivo);
+			XmlElement DBAttivoNode = documento.CreateElement("DBAttivo");
+			DBAttivoNode.SetAttribute("nome", nomeDBAttivo);
 
-				documento.DocumentElement.SelectSingleNode("/ParametriConfigurazione/ConnessioniDB").AppendChild(DBAttivoNode);
-				this.Salva();
-			}
-			catch (Exception ex)
-			{
-				string str = ex.Message;
-				throw;
-			}
+			documento.DocumentElement.SelectSingleNode("/ParametriConfigurazione/ConnessioniDB").AppendChild(DBAttivoNode);
+			this.Salva();
 		}
 
 		public void CreaProxy(Proxy proxy)
