@@ -260,9 +260,6 @@ namespace Start.Configurazione
                     string responseFromServer = reader.ReadToEnd();
                     Console.WriteLine(responseFromServer);
 
-                    reader.Close();
-                    response.Close();
-
                     return responseFromServer;
                 }
             }

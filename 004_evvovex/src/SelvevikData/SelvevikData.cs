@@ -310,11 +310,8 @@ namespace evvovex.SelvevikData
         public IEnumerator GetEnumerator()
         {
             //Ricalcolo comunque l'ordinamento
-            mLastResult = this.Table.Select(this.RowFilter, this.Sort, this.RowStateFilter);
-            mLastResultTime = DateTime.Now;
-            mLastRowFilter = this.RowFilter;
-            mLastSort = this.Sort;
-            mLastRowStateFilter = this.RowStateFilter;
+            mLastResult = null;
+            CheckLastResult();
             return mLastResult.GetEnumerator();
         }
         #endregion

@@ -356,9 +356,9 @@ namespace evvovex.SelvevikData {
 			}
 
 			int CompareCol(Type type, string col, SelvevikDataRow row1, SelvevikDataRow row2) {
-				if (row1[col] == DBNull.Value || row1[col] == null || row2[col] == DBNull.Value || row2[col] == null) {
-					bool isNull1 = row1[col] == DBNull.Value || row1[col] == null;
-					bool isNull2 = row2[col] == DBNull.Value || row2[col] == null;
+				bool isNull1 = row1[col] == DBNull.Value || row1[col] == null;
+				bool isNull2 = row2[col] == DBNull.Value || row2[col] == null;
+				if (isNull1 || isNull2) {
 					return isNull1 == isNull2 ? 0 : (isNull1 ? -1 : 1);
 				} else if (type == typeof(string)) {
 					return ((string)row1[col]).CompareTo((string)row2[col]);
