@@ -1,8 +1,8 @@
 /*
  * Builds a menu entry and, recursively, all its sub-entries from a server description. Later
  * replies refresh their enabled and visible state, matching entries by internal name. Clicking a
- * leaf raises MouseClick with its text, name, path and field kind. A parent listens to its leaf
- * children and re-raises their clicks with the leaf as sender.
+ * leaf raises MouseClick with its text, name, path and field kind. A parent listens to its
+ * children and re-raises their clicks, and those its children relay, with the leaf as sender.
  */
 using System;
 
@@ -87,13 +87,9 @@ namespace Utility
 				foreach (ComFacadeGUI.FacadeComune.VoceContestuale child in voceContestuale.SottoMenu.Values)
 				{
 					ContextMenuItem confi = new ContextMenuItem(child, tipoCasellaContesto);
-					// Only leaf children are wired to this entry. A child with its own sub-entries
-					// is not wired, so clicks from its leaves reach no further than that child's
-					// MouseClick.
-					if (confi.IsNotificaClick)
-					{
-						confi.MouseClick += new ContextMenuClickEventHandler(this.SubMenuItemClick);
-					}
+					// Every child is wired to this entry: a child with its own sub-entries relays
+					// the clicks of its leaves, so they reach the outermost entry.
+					confi.MouseClick += new ContextMenuClickEventHandler(this.SubMenuItemClick);
 					this.MenuItems.Add(confi);
 				}
 			}

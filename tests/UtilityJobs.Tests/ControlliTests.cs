@@ -114,9 +114,12 @@ namespace UtilityJobs.Tests
 
             menu.MenuItems[0].PerformClick();
             menu.MenuItems[1].PerformClick();                      // not a leaf: no event
-            ContextMenuClickEventArgs e1 = click.Single();
+            menu.MenuItems[1].MenuItems[0].PerformClick();         // a leaf two levels down: relayed by "Recenti"
+            Assert.Equal(2, click.Count);
+            ContextMenuClickEventArgs e1 = click[0];
             Assert.Equal(new object[] { "Apri", "apri", "file$%&sns!-apri", (TipoCasellaContesto)1 },
                 new object[] { e1.Text, e1.NomeInterno, e1.Path, e1.TipoCasellaContesto });
+            Assert.Equal("file$%&sns!-recenti$%&sns!-doc1", click[1].Path);
 
             radice.SottoMenu[0].IsAbilitata = false;
             recenti.SottoMenu[0].IsVisibile = false;
