@@ -103,6 +103,11 @@ namespace Evvovex2.Tests
             Assert.Empty(fui.GetMetaScheda("SchedaCliente").Campo ?? new MetaFUICampo[0]);
             MetaFUI.DeleteMetaGriglia(fui, "GrigliaCliente");
             Assert.Empty(fui.ListGriglie);
+
+            // the first window has no groupings: the second one's is still found
+            MetaFUI.AddMetaFinestra(fui, MetaFUIFinestra.CreateMetaFinestra("OrdineFUI", "Vendite.OrdineFUI", "FinestraBase", "Ordine", "{0}", 0, "T_Ordine"));
+            MetaFUIFinestra.AddMetaRaggruppamento(fui.Finestra[1], MetaFUIRaggruppamento.CreateMetaRaggruppamento("Righe", 1, "0;0!100;20", 0));
+            Assert.Same(fui.Finestra[1].Raggruppamento[0], MetaFUI.GetMetaRaggruppamento(fui, "Righe"));
         }
 
         [Fact]

@@ -232,9 +232,6 @@ namespace evvovex.LivelloMeta
                 throw new InvalidOperationException("Impossibile caricare il Raggruppamento " + nomeRaggruppamento + ". Il file non contiene finestre.");
 
             // Tantè che la finestra non è multientita in cui cerco nella prima che trovo
-            if (metaFUI.Finestra[0].Raggruppamento == null)
-                return null;
-
             for (int i = 0; i < metaFUI.Finestra.Length; i++)
             {
                 MetaFUIRaggruppamento ret = metaFUI.Finestra[i].GetMetaRaggruppamento(nomeRaggruppamento);
