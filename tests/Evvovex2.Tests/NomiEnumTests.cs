@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using evvovex;
+using evvovex.LivelloMeta;
 using Xunit;
 
 namespace Evvovex2.Tests
@@ -35,6 +36,14 @@ namespace Evvovex2.Tests
                     }
                 }
             Assert.True(verificati > 100, verificati.ToString());
+
+            // TipoAttributo's tables have an entry for each member, NullableInt32 and NullableDateTime included
+            foreach (TipoAttributo tipo in Enum.GetValues(typeof(TipoAttributo)))
+            {
+                Assert.Equal(tipo, TipoAttributoNome.ToEnum(tipo.GetNome()));
+                Assert.NotNull(tipo.GetNomeDichiarazione(true) + tipo.GetNomeMetaTipoAttributo(true) + tipo.GetNomeType(true)
+                    + tipo.GetNomeSQL(VersioneDB.MySQL) + tipo.GetNomeSsdl(VersioneDB.SQLServer2008) + tipo.GetNomeCsdl());
+            }
         }
 
         [Fact]

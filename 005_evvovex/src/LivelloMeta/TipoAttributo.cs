@@ -15,7 +15,9 @@ namespace evvovex.LivelloMeta
             "string",
             "text",
             "textUnicode",
-            "byte[]"
+            "byte[]",
+            "NullableInt32",
+            "NullableDateTime"
         };
         public static bool Is(string nomeTipoAttributo)
         {
@@ -95,6 +97,8 @@ namespace evvovex.LivelloMeta
             false,//Text
             false,//TextUnicode
             false,//Binary
+            true,//NullableInt32
+            true,//NullableDateTime
         };
         public static bool Get(TipoAttributo tipoAttributo)
         {
@@ -126,6 +130,8 @@ namespace evvovex.LivelloMeta
 			"string",					//Text
 			"string",					//TextUnicode
 			"byte[]",					//Binary
+			"int",						//NullableInt32
+			"DateTime",					//NullableDateTime
 		};
         public static string GetNomeDichiarazione(this TipoAttributo enumeration, bool IsNullable)
         {
@@ -162,6 +168,8 @@ namespace evvovex.LivelloMeta
 			"string",					//Text
 			"string",					//TextUnicode
 			"byte[]",					//Binary
+			"Int32",					//NullableInt32
+			"DateTime",					//NullableDateTime
 		};
         public static string GetNomeMetaTipoAttributo(this TipoAttributo enumeration, bool IsNullable)
         {
@@ -203,6 +211,8 @@ namespace evvovex.LivelloMeta
 			"String",					//Text
 			"String",					//TextUnicode
 			"Byte[]",					//Binary 
+			"Int32",					//NullableInt32
+			"DateTime",					//NullableDateTime
 		};
         public static string GetNomeType(this TipoAttributo enumeration, bool IsNullable)
         {
@@ -229,9 +239,9 @@ namespace evvovex.LivelloMeta
     public static class TipoAttributoSQL
     {
         static readonly string[][] sql = new string[][] { 
-			new string[]{/*SQLServer2000e2005*/   "int",		"bigint",		"decimal",		"bit",		"datetime",		"varchar",		"text",		 "ntext",	"image" },
-			new string[]{/*SQLServer2008*/   	  "int",		"bigint",		"decimal",		"bit",		"datetime",		"varchar",		"varchar(MAX)",		 "nvarchar(MAX)",	"image"},
-            new string[]{/*MySQL*/                "int",		"bigint",		"decimal",		"bit",		"datetime",		"varchar",		"text",		"text",	"blob"}
+			new string[]{/*SQLServer2000e2005*/   "int",		"bigint",		"decimal",		"bit",		"datetime",		"varchar",		"text",		 "ntext",	"image",	"int",	"datetime" },
+			new string[]{/*SQLServer2008*/   	  "int",		"bigint",		"decimal",		"bit",		"datetime",		"varchar",		"varchar(MAX)",		 "nvarchar(MAX)",	"image",	"int",	"datetime"},
+            new string[]{/*MySQL*/                "int",		"bigint",		"decimal",		"bit",		"datetime",		"varchar",		"text",		"text",	"blob",	"int",	"datetime"}
 	    };
 
         /// <summary>
@@ -275,9 +285,9 @@ namespace evvovex.LivelloMeta
     public static class TipoAttributoSsdl
     {
         static readonly string[][] ssdl = new string[][] { 
-                new string[]{/*SQLServer2000e2005*/  "int",	 "bigint",	"decimal",	"bit",	"datetime",	"varchar",	"text",	"ntext",	"image" },//SQLServer2000e2005
-                new string[]{/*SQLServer2008*/       "int",	 "bigint",	"decimal",	"bit",	"datetime",	"varchar",	"varchar(max)",	"nvarchar(max)",	"image" },//SQLServer2008
-                new string[]{/*MySQL*/               "int",	 "bigint",	"decimal",	"boolean",	"datetime",	"varchar",	"text",	"text",	"blob" },//mySql
+                new string[]{/*SQLServer2000e2005*/  "int",	 "bigint",	"decimal",	"bit",	"datetime",	"varchar",	"text",	"ntext",	"image",	"int",	"datetime" },//SQLServer2000e2005
+                new string[]{/*SQLServer2008*/       "int",	 "bigint",	"decimal",	"bit",	"datetime",	"varchar",	"varchar(max)",	"nvarchar(max)",	"image",	"int",	"datetime" },//SQLServer2008
+                new string[]{/*MySQL*/               "int",	 "bigint",	"decimal",	"boolean",	"datetime",	"varchar",	"text",	"text",	"blob",	"int",	"datetime" },//mySql
 	    };
 
         /// <summary>
@@ -328,7 +338,9 @@ namespace evvovex.LivelloMeta
 			"String",					//String
 			"String",					//Text
 			"String",					//TextUnicode
-			"Binary"					//Binary 
+			"Binary",					//Binary 
+			"Int32",					//NullableInt32
+			"DateTime"					//NullableDateTime
 		};
         public static string GetNomeCsdl(this TipoAttributo enumeration)
         {
